@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public static class Effects {
+
+	/// <summary>
+	/// A static class keeps these across scene loads, and effectsEnabled starts false.
+	/// </summary>
+	private static bool effectsEnabled = false;
+	private static bool needUpdate;
+
+	public static void NeedUpdate(){
+	}
+	public static void PlayClipAtPoint(AudioClip clip, Vector3 pos){
+	}
+}

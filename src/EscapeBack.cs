@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class EscapeBack : MonoBehaviour {
+
+	public EscapeBack(){
+	}
+	protected void Start(){
+	}
+	/// <summary>
+	/// Update runs every frame, even while Time.timeScale is 0.
+	/// </summary>
+	protected void Update(){
+	}
+
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Girl : MonoBehaviour {
+
+	/// <summary>
+	/// These hold clip names as strings, so renaming a clip does not update them.
+	/// </summary>
+	public string stayClip;
+	public string startClip;
+	public string gladeClip;
+	
+	public Girl(){
+	}
+
+	public void Start(){
+	}
+	public void Waved(){
+	}
+	public void Glade(){
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class MessageSender : MonoBehaviour {
+
+	public string methodName;
+	/// <summary>
+	/// Unity does not serialize a field of type object, so value is not kept from the Inspector or
+	/// the scene and starts null.
+	/// </summary>
+	public object value;	
+	
+	public MessageSender(){
+	}
+	protected void Start(){
+	}	
+	public void Execute(){
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class OpenFeintController : MonoBehaviour {
+
+	/// <summary>
+	/// Static and starting null. Unity's == makes a destroyed instance compare equal to null.
+	/// </summary>
+	public static OpenFeintController _instance = null;
+
+	public OpenFeintController(){
+	}
+	/// <summary>
+	/// Awake runs before any Start in the same scene load.
+	/// </summary>
+	protected void Awake(){ 
+	}
+	protected void Start(){
+	}
+	public void ReportScore(int score){
+	}
+	public void Dashboard(){
+	}
+}

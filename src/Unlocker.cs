@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Unlocker : MonoBehaviour {
+
+	public Unlocker(){
+	}
+	/// <summary>
+	/// OnCheat is not a built-in Unity message, so Unity never calls it by itself.
+	/// </summary>
+	protected void OnCheat(){
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class YesNoPanel : MonoBehaviour {
+	
+	public UIPanel panel;
+
+	private Handler onYes;
+	private Handler onNo;
+			
+	/// <summary>
+	/// A Handler takes and returns nothing, so any data an answer needs must be captured by the
+	/// delegate itself.
+	/// </summary>
+	public delegate void Handler();
+	public YesNoPanel(){
+	}
+
+	protected void Start(){
+	}
+	public void Quest(string text, Handler onYes, Handler onNo){
+	}
+	
+	protected void OnDisable(){
+	}
+	public void Yes(){
+	}
+	public void No(){
+	}
+}
