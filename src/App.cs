@@ -26,13 +26,23 @@ public class App : MonoBehaviour {
 	/// Awake runs before any Start in the same scene load.
 	/// </summary>
 	protected void Awake(){
+		if(_sharedApp != null){
+			Destroy(gameObject);
+			return;
+		}
+		_sharedApp = this;
+		DontDestroyOnLoad(gameObject);
+		Effects.NeedUpdate();
+		Music.NeedUpdate();
 	}
 	protected void Start(){
+		OpenFeint.Initialize(openFeintAppName, openFeintKey, openFeintSecret, openFeintId);
 	}
 	/// <summary>
 	/// These are static, so they can be called as App.LoadLevel(...) with no App instance at hand.
 	/// </summary>
 	public static void LoadMainMenu(){
+		Application.LoadLevel("Menu");
 	}
 	public static void LoadLevel(int index){
 	}

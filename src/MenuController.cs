@@ -8,6 +8,7 @@ public class MenuController : MonoBehaviour {
 	}
 
 	protected void Start(){
+		Music.PlayMusic(music);
 	}
 	protected void Update(){
 	}
@@ -15,5 +16,6 @@ public class MenuController : MonoBehaviour {
 	/// OnDisable also runs when the object is destroyed.
 	/// </summary>
 	protected void OnDisable(){
+		Music.StopMusic();
 	}
 }

@@ -23,23 +23,50 @@ public class Music : MonoBehaviour {
 	}
 
 	public static void PlayMusic(AudioClip clip){
+		if(instance != null) instance.playMusic(clip);
 	}
 	public static void StopMusic(){
+		if(instance != null) instance.stopMusic();
 	}
 	public static void NeedUpdate(){
+		if(instance != null) instance.needUpdate = true;
 	}
 	
 	/// <summary>
 	/// Awake runs before any Start in the same scene load.
 	/// </summary>
 	protected void Awake(){
+		if(instance != null){
+			Destroy(gameObject);
+			return;
+		}
+		instance = this;
+		DontDestroyOnLoad(gameObject);
+		current = gameObject.AddComponent<AudioSource>();
+		current.loop = true;
+		current.volume = maxVolume;
 	}
 	protected void Update(){
+		if(needUpdate){
+			needUpdate = false;
+			updateMusic();
+		}
 	}
 	private void playMusic(AudioClip clip){
+		if(current.clip != clip){
+			current.Stop();
+			current.clip = clip;
+		}
+		play = true;
+		updateMusic();
 	}
 	private void stopMusic(){
+		play = false;
+		updateMusic();
 	}
 	private void updateMusic(){
+		bool on = play && PlayerPrefs.GetInt(Const.Music, 1) == 1;
+		if(on && !current.isPlaying) current.Play();
+		if(!on) current.Stop();
 	}
 }

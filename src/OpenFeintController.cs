@@ -13,6 +13,12 @@ public class OpenFeintController : MonoBehaviour {
 	/// Awake runs before any Start in the same scene load.
 	/// </summary>
 	protected void Awake(){ 
+		if(_instance != null){
+			Destroy(gameObject);
+			return;
+		}
+		_instance = this;
+		DontDestroyOnLoad(gameObject);
 	}
 	protected void Start(){
 	}
