@@ -25,6 +25,10 @@ public static class Player {
 			case "wait":
 				for(int frame = (int)(float.Parse(word[1]) * 60); frame > 0 && !Host.quit; frame--) Host.Frame();
 				return;
+			case "tap":
+				Host.Tap(word[1]);
+				Host.Frame();
+				return;
 			case "key":
 				Host.Key(Enum.Parse<KeyCode>(word[1]), null);
 				Host.Frame();

@@ -23,5 +23,36 @@ public static class Scenes {
 	}
 	static void menu(){
 		obj("Menu").AddComponent<MenuController>().music = clip("menu music");
+		GameObject panels = obj("Panels");
+		UIPanel main = obj("Main panel", panels).AddComponent<UIPanel>();
+		UIPanel options = obj("Options panel", panels).AddComponent<UIPanel>();
+		options.gameObject.active = false;
+		control<UIButton>(main, "Options", options, "BringIn");
+
+		OptionsController settings = options.gameObject.AddComponent<OptionsController>();
+		settings.music = control<UIStateToggleBtn>(options, "Music", settings, "MusicTapped");
+		settings.effects = control<UIStateToggleBtn>(options, "Effects", settings, "EffectsTaped");
+		settings.controls = control<UIStateToggleBtn>(options, "Controls", settings, "ControlsTaped");
+		control<UIButton>(options, "Erase", settings, "EraseProgress");
+		control<UIButton>(options, "Back", main, "BringIn");
+		foreach(string key in new[]{ "options", "music", "effects", "controls", "erase", "back" }) text(options, key + " label", key).gameObject.AddComponent<Localized>();
+
+		YesNoPanel question = obj("Question").AddComponent<YesNoPanel>();
+		question.panel = obj("Question panel", question.gameObject).AddComponent<UIPanel>();
+		question.panel.gameObject.active = false;
+		text(question.panel, "Question text", "");
+		control<UIButton>(question.panel, "Yes", question, "Yes");
+		control<UIButton>(question.panel, "No", question, "No");
+	}
+	static T control<T>(Component parent, string name, MonoBehaviour script, string method) where T : AutoSpriteControlBase, new(){
+		T control = obj(name, parent.gameObject).AddComponent<T>();
+		control.scriptWithMethodToInvoke = script;
+		control.methodToInvoke = method;
+		return control;
+	}
+	static TextMesh text(Component parent, string name, string text){
+		TextMesh mesh = obj(name, parent.gameObject).AddComponent<TextMesh>();
+		mesh.text = text;
+		return mesh;
 	}
 }

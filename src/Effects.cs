@@ -9,7 +9,13 @@ public static class Effects {
 	private static bool needUpdate;
 
 	public static void NeedUpdate(){
+		needUpdate = true;
 	}
 	public static void PlayClipAtPoint(AudioClip clip, Vector3 pos){
+		if(needUpdate){
+			needUpdate = false;
+			effectsEnabled = PlayerPrefs.GetInt(Const.Effects, 1) == 1;
+		}
+		if(effectsEnabled) AudioSource.PlayClipAtPoint(clip, pos);
 	}
 }

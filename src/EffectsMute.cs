@@ -11,8 +11,10 @@ public class EffectsMute : MonoBehaviour {
 	/// Start runs once, just before this component's first Update.
 	/// </summary>
 	public void Start(){
+		source = GetComponent<AudioSource>();
 	}
 
 	public void Update(){
+		source.mute = PlayerPrefs.GetInt(Const.Effects, 1) == 0;
 	}
 }

@@ -42,16 +42,35 @@ public class LevelInfo{
 	/// trigger it.
 	/// </summary>
 	static LevelInfo(){
+		Levels = new LevelInfo[24];
+		for(int i = 0; i < Levels.Length; i++) Levels[i] = new LevelInfo(i, "Level" + (i + 1));
 	}
 	public LevelInfo(int index, string name){
+		this.index = index;
+		this.name = name;
 	}
 	
+	public bool Opened{
+		get{ return index == 0 || PlayerPrefs.GetInt(name + "Open", 0) == 1; }
+		set{ PlayerPrefs.SetInt(name + "Open", value ? 1 : 0); }
+	}
+	public float BestTime{
+		get{ return PlayerPrefs.GetFloat(name + "Time", 0); }
+	}
+
 	public void Load(){
+		Application.LoadLevel(name);
 	}
 	
 	public void Clear(){
+		PlayerPrefs.DeleteKey(name + "Time");
+		PlayerPrefs.DeleteKey(name + "Points");
+		PlayerPrefs.DeleteKey(name + "Open");
 	}
 	
 	public void Pass(float time, int points){
+		if(BestTime == 0 || time < BestTime) PlayerPrefs.SetFloat(name + "Time", time);
+		if(points > PlayerPrefs.GetInt(name + "Points", 0)) PlayerPrefs.SetInt(name + "Points", points);
+		if(index + 1 < Levels.Length) Levels[index + 1].Opened = true;
 	}
 }

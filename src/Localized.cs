@@ -9,5 +9,7 @@ public class Localized : MonoBehaviour {
 	/// Start runs once, before this component's first Update.
 	/// </summary>
 	protected void Start(){
+		TextMesh mesh = GetComponent<TextMesh>();
+		mesh.text = Strings.Get(mesh.text);
 	}
 }

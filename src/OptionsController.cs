@@ -13,18 +13,31 @@ public class OptionsController : MonoBehaviour {
 	}
 
 	protected void Start(){
+		updateButtons();
 	}
 	private void updateButtons(){
+		music.SetToggleState(PlayerPrefs.GetInt(Const.Music, 1));
+		effects.SetToggleState(PlayerPrefs.GetInt(Const.Effects, 1));
+		controls.SetToggleState(PlayerPrefs.GetInt(Const.Control, 0));
 	}
 	
 	public void ControlsTaped(){
+		UserPrefs.Buttons = PlayerPrefs.GetInt(Const.Control, 0) == 0;
+		updateButtons();
 	}
 	public void EffectsTaped(){
+		UserPrefs.Effects = PlayerPrefs.GetInt(Const.Effects, 1) == 0;
+		updateButtons();
 	}
 	public void MusicTapped(){
+		UserPrefs.MusicEnabled = PlayerPrefs.GetInt(Const.Music, 1) == 0;
+		updateButtons();
 	}
 	public void EraseProgress(){
+		YesNoPanel question = (YesNoPanel)FindObjectOfType(typeof(YesNoPanel));
+		question.Quest(Strings.Get("erase?"), eraseData, null);
 	}
 	private void eraseData(){
+		foreach(LevelInfo level in LevelInfo.Levels) level.Clear();
 	}
 }

@@ -18,12 +18,22 @@ public class YesNoPanel : MonoBehaviour {
 	protected void Start(){
 	}
 	public void Quest(string text, Handler onYes, Handler onNo){
+		this.onYes = onYes;
+		this.onNo = onNo;
+		panel.BringIn();
+		panel.GetComponentInChildren<TextMesh>().text = text;
 	}
 	
 	protected void OnDisable(){
+		onYes = null;
+		onNo = null;
 	}
 	public void Yes(){
+		panel.Dismiss();
+		if(onYes != null) onYes();
 	}
 	public void No(){
+		panel.Dismiss();
+		if(onNo != null) onNo();
 	}
 }

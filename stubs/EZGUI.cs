@@ -1,11 +1,43 @@
-// Stand-in for the EZ GUI menu controls: buttons call their script's method by name when tapped,
-// panels come in and go, and what a player would see is printed.
+// Stand-in for the EZ GUI menu controls: a tapped control calls its script's method by name,
+// a panel brought in dismisses its sibling panels, and what a player would see is printed.
+using System.Linq;
 using UnityEngine;
 
-public class AutoSpriteControlBase : MonoBehaviour {}
+public class AutoSpriteControlBase : MonoBehaviour {
+	public MonoBehaviour scriptWithMethodToInvoke;
+	public string methodToInvoke = "";
+
+	internal virtual void tap(){
+		if(scriptWithMethodToInvoke != null) scriptWithMethodToInvoke.call(methodToInvoke);
+	}
+}
+
 public class UIButton : AutoSpriteControlBase {}
-public class UIStateToggleBtn : AutoSpriteControlBase {}
-public class UIPanelBase : MonoBehaviour {}
+
+public class UIStateToggleBtn : AutoSpriteControlBase {
+	public int StateNum { get; private set; }
+	public void SetToggleState(int state){
+		if(state != StateNum) Application.Show(name + ": state " + state);
+		StateNum = state;
+	}
+	internal override void tap(){
+		SetToggleState(1 - StateNum);
+		base.tap();
+	}
+}
+
+public class UIPanelBase : MonoBehaviour {
+	public void BringIn(){
+		foreach(UIPanelBase other in transform.parent.GetComponentsInChildren<UIPanelBase>().Where(p => p.transform.parent == transform.parent && p != this && p.gameObject.active)) other.Dismiss();
+		gameObject.active = true;
+		Application.Show(name + " brought in");
+	}
+	public void Dismiss(){
+		gameObject.active = false;
+		Application.Show(name + " dismissed");
+	}
+}
+
 public class UIPanel : UIPanelBase {}
 
 public class UIProgressBar : MonoBehaviour {

@@ -39,6 +39,12 @@ public static class Host {
 		PlayerPrefs.path = prefsPath; PlayerPrefs.values = null;
 		quit = false;
 	}
+	/// <summary>Taps the active EZ GUI control named name.</summary>
+	public static void Tap(string name){
+		AutoSpriteControlBase control = GameObject.all.Where(g => g.name == name && g.active).Select(g => g.GetComponent<AutoSpriteControlBase>()).FirstOrDefault(c => c != null);
+		if(control == null) throw new ArgumentException("no control " + name);
+		control.tap();
+	}
 	public static void Key(KeyCode key, bool? hold){
 		if(hold == false){ Input.held.Remove(key); return; }
 		if(Input.held.Add(key) || hold == null) Input.down.Add(key);
@@ -50,6 +56,7 @@ public static class Application {
 	internal static bool loading;
 	static string pending;
 	public static string loadedLevelName = "";
+	public static SystemLanguage systemLanguage = SystemLanguage.English;
 
 	public static void LoadLevel(string name){ pending = name; }
 	public static float GetStreamProgressForLevel(int index){ return 1; }
@@ -76,6 +83,8 @@ public static class Time {
 	public static float time, deltaTime, timeScale = 1;
 	public const float fixedDeltaTime = 1 / 60f;
 }
+
+public enum SystemLanguage { English }
 
 public enum KeyCode { Return, Escape, Space, UpArrow, DownArrow, RightArrow, LeftArrow }
 
@@ -106,10 +115,13 @@ public static class PlayerPrefs {
 	}
 	static string get(string key){ all().TryGetValue(key, out string v); return v; }
 	static void set(string key, string value){
-		all()[key] = value;
+		if(value == null) all().Remove(key); else all()[key] = value;
 		File.WriteAllLines(path, values.Select(p => p.Key + " " + p.Value));
 	}
 	public static int GetInt(string key, int defaultValue = 0){ string v = get(key); return v == null ? defaultValue : int.Parse(v); }
 	public static void SetInt(string key, int value){ set(key, value.ToString()); }
+	public static float GetFloat(string key, float defaultValue = 0){ string v = get(key); return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture); }
+	public static void SetFloat(string key, float value){ set(key, value.ToString(CultureInfo.InvariantCulture)); }
+	public static void DeleteKey(string key){ set(key, null); }
 }
 }

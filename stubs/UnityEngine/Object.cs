@@ -23,6 +23,9 @@ public class Object {
 		if(o is Component c) c.destroy();
 		else if(o is GameObject go) go.destroy();
 	}
+	public static Object FindObjectOfType(Type type){
+		return GameObject.all.Where(g => g.active).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+	}
 	public static void DontDestroyOnLoad(Object o){
 		GameObject go = o is Component c ? c.gameObject : (GameObject)o;
 		go.transform.root.gameObject.keep = true;
@@ -66,6 +69,7 @@ public class GameObject : Object {
 			if(value == activeSelf) return;
 			var was = transform.inChildren<Behaviour>().Where(b => b.isActiveAndEnabled).ToList();
 			activeSelf = value;
+			if(loading) return;
 			if(value) wake();
 			else foreach(Behaviour b in was) b.disable();
 		}
