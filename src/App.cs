@@ -45,10 +45,15 @@ public class App : MonoBehaviour {
 		Application.LoadLevel("Menu");
 	}
 	public static void LoadLevel(int index){
+		currentLevel = index;
+		LevelInfo.Levels[index].Load();
 	}
 	public static void ReloadLevel(){
+		LoadLevel(currentLevel);
 	}
 	public static void LoadNextLevel(){
+		if(currentLevel + 1 < LevelInfo.Levels.Length) LoadLevel(currentLevel + 1);
+		else LoadMainMenu();
 	}
 	public void FinishCurrentLevel(int points, float time){
 	}

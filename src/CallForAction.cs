@@ -9,10 +9,13 @@ public class CallForAction : MonoBehaviour {
 	protected void Start(){
 	}
 	private void showCallForAction(){
+		App.showCallForAction = false;
+		panel.BringIn();
 	}
 	/// <summary>
 	/// App.showCallForAction is static, so a value set in another scene is still seen here.
 	/// </summary>
 	protected void Update(){
+		if(App.showCallForAction) showCallForAction();
 	}
 }

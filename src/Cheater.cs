@@ -11,7 +11,9 @@ public class Cheater : MonoBehaviour {
 	/// the renderer.
 	/// </summary>
 	protected void OnBecameVisible(){
+		if(++count == 10) SendMessage("OnCheat");
 	}
 	protected void OnBecameInvisible(){
+		if(++count == 10) SendMessage("OnCheat");
 	}
 }

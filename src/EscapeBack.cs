@@ -10,6 +10,10 @@ public class EscapeBack : MonoBehaviour {
 	/// Update runs every frame, even while Time.timeScale is 0.
 	/// </summary>
 	protected void Update(){
+		if(Input.GetKeyDown(KeyCode.Escape)){
+			UIButton button = GetComponent<UIButton>();
+			button.scriptWithMethodToInvoke.Invoke(button.methodToInvoke, 0);
+		}
 	}
 
 }

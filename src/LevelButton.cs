@@ -11,9 +11,14 @@ public class LevelButton : MonoBehaviour {
 	}
 
 	protected void Start(){
+		UIButton button = GetComponent<UIButton>();
+		button.scriptWithMethodToInvoke = this;
+		button.methodToInvoke = "OnPressed";
 	}
 	protected void Update(){
+		GetComponent<UIButton>().Text = (levelIndex + 1) + (LevelInfo.Levels[levelIndex].Opened ? "" : " locked");
 	}
 	public void OnPressed(){
+		SendMessageUpwards("LevelButtonPressed", this);
 	}
 }

@@ -9,5 +9,6 @@ public class LevelLabel : MonoBehaviour {
 	/// Start runs only if the component is enabled when the object becomes active.
 	/// </summary>
 	protected void Start(){
+		GetComponent<TextMesh>().text = Application.loadedLevelName;
 	}
 }

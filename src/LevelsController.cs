@@ -24,23 +24,40 @@ public class LevelsController : MonoBehaviour {
 	}
 
 	protected void Start(){
+		for(int i = 0; i < cells; i++){
+			UIButton cell = (UIButton)Instantiate(levelButtonSource);
+			cell.name = levelButtonSource.name + (i + 1);
+			cell.transform.position = levelButtonSource.transform.position + new Vector3(i % cols, -(i / cols), 0);
+		}
+		levelButtonSource.gameObject.active = false;
+		updateLevelButtons();
 	}
 	protected void Update(){
 	}
 	protected void OnEnable(){
+		updateLevelButtons();
 	}
 	protected void OnDisable(){
 	}
 	private void updateLevelButtons(){
+		LevelButton[] buttons = GetComponentsInChildren<LevelButton>();
+		for(int i = 0; i < buttons.Length; i++) buttons[i].levelIndex = page * cells + i;
+		prevButton.Hide(page == 0);
+		nextButton.Hide((page + 1) * cells >= LevelInfo.Levels.Length);
 	}
 	
 
 	protected void LevelButtonPressed(LevelButton button){
+		if(LevelInfo.Levels[button.levelIndex].Opened) App.LoadLevel(button.levelIndex);
 	}
 		
 	protected void Next(){
+		page++;
+		updateLevelButtons();
 	}
 		
 	protected void Prev(){
+		page--;
+		updateLevelButtons();
 	}
 }

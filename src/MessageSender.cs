@@ -12,7 +12,11 @@ public class MessageSender : MonoBehaviour {
 	public MessageSender(){
 	}
 	protected void Start(){
+		UIButton button = GetComponent<UIButton>();
+		button.scriptWithMethodToInvoke = this;
+		button.methodToInvoke = "Execute";
 	}	
 	public void Execute(){
+		SendMessageUpwards(methodName, value);
 	}
 }

@@ -11,5 +11,6 @@ public class MovePanels : MonoBehaviour {
 	}
 
 	protected void Start(){
+		foreach(UIPanel panel in panels) panel.transform.position = transform.position;
 	}
 }

@@ -25,5 +25,6 @@ public class OpenFeintController : MonoBehaviour {
 	public void ReportScore(int score){
 	}
 	public void Dashboard(){
+		OpenFeint.LaunchDashboard();
 	}
 }

@@ -8,5 +8,6 @@ public class Unlocker : MonoBehaviour {
 	/// OnCheat is not a built-in Unity message, so Unity never calls it by itself.
 	/// </summary>
 	protected void OnCheat(){
+		foreach(LevelInfo level in LevelInfo.Levels) level.Opened = true;
 	}
 }

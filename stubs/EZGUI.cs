@@ -6,13 +6,29 @@ using UnityEngine;
 public class AutoSpriteControlBase : MonoBehaviour {
 	public MonoBehaviour scriptWithMethodToInvoke;
 	public string methodToInvoke = "";
+	internal bool hidden, selected;
 
+	public void Hide(bool hide){
+		if(hide != hidden) Application.Show(name + (hide ? " hidden" : " shown"));
+		hidden = hide;
+	}
+	/// <summary>The keypad focus: a selected control is drawn highlighted.</summary>
+	public bool Selected {
+		get { return selected; }
+		set { if(value && !selected) Application.Show(name + " selected"); selected = value; }
+	}
 	internal virtual void tap(){
-		if(scriptWithMethodToInvoke != null) scriptWithMethodToInvoke.call(methodToInvoke);
+		if(scriptWithMethodToInvoke != null) scriptWithMethodToInvoke.Invoke(methodToInvoke, 0);
 	}
 }
 
-public class UIButton : AutoSpriteControlBase {}
+public class UIButton : AutoSpriteControlBase {
+	string shown = "";
+	public string Text {
+		get { return shown; }
+		set { if(value != shown) Application.Show(name + " shows: " + value); shown = value; }
+	}
+}
 
 public class UIStateToggleBtn : AutoSpriteControlBase {
 	public int StateNum { get; private set; }

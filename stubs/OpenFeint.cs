@@ -8,4 +8,7 @@ public static class OpenFeint {
 		initialized = true;
 		Application.Show("leaderboard service opened for app " + appId);
 	}
+	public static void LaunchDashboard(){
+		Application.Show("leaderboard dashboard opened");
+	}
 }

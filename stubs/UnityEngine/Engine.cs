@@ -27,8 +27,8 @@ public static class Host {
 	static void run(string method){
 		foreach(MonoBehaviour b in GameObject.all.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>().ToList())){
 			if(!b.isActiveAndEnabled) continue;
-			if(!b.started){ b.started = true; b.call("Start"); }
-			if(method != "Start" && b.isActiveAndEnabled) b.call(method);
+			if(method != "Start"){ if(b.started) b.call(method); }
+			else if(!b.started){ b.started = true; b.call("Start"); }
 		}
 	}
 	/// <summary>Forgets every object and all engine state, as a new start of the game does.</summary>
@@ -41,7 +41,7 @@ public static class Host {
 	}
 	/// <summary>Taps the active EZ GUI control named name.</summary>
 	public static void Tap(string name){
-		AutoSpriteControlBase control = GameObject.all.Where(g => g.name == name && g.active).Select(g => g.GetComponent<AutoSpriteControlBase>()).FirstOrDefault(c => c != null);
+		AutoSpriteControlBase control = GameObject.all.Where(g => g.name == name && g.active).Select(g => g.GetComponent<AutoSpriteControlBase>()).FirstOrDefault(c => c != null && !c.hidden);
 		if(control == null) throw new ArgumentException("no control " + name);
 		control.tap();
 	}
@@ -59,6 +59,7 @@ public static class Application {
 	public static SystemLanguage systemLanguage = SystemLanguage.English;
 
 	public static void LoadLevel(string name){ pending = name; }
+	public static void OpenURL(string url){ Show("opens " + url); }
 	public static float GetStreamProgressForLevel(int index){ return 1; }
 	public static void Quit(){
 		Show("the app quits");

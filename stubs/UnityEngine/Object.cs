@@ -72,6 +72,7 @@ public class GameObject : Object {
 			if(loading) return;
 			if(value) wake();
 			else foreach(Behaviour b in was) b.disable();
+			foreach(Renderer r in transform.inChildren<Renderer>().ToList()) r.SendMessage(value ? "OnBecameVisible" : "OnBecameInvisible");
 		}
 	}
 	public void SetActiveRecursively(bool state){ active = state; }
@@ -83,7 +84,7 @@ public class GameObject : Object {
 		return c;
 	}
 	public T GetComponent<T>() where T : class { return components.OfType<T>().FirstOrDefault(); }
-	public T GetComponentInChildren<T>() where T : class { return transform.inChildren<T>().FirstOrDefault(); }
+	public T GetComponentInChildren<T>() where T : Component { return transform.inChildren<T>().FirstOrDefault(c => c.gameObject.active); }
 
 	public void SendMessage(string method, object value = null){
 		foreach(Component c in components.ToList()) c.call(method, value);
@@ -134,8 +135,8 @@ public class Component : Object {
 	public new string name { get { return gameObject.name; } set { gameObject.name = value; } }
 	public Transform transform { get { return gameObject.transform; } }
 	public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
-	public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
-	public T[] GetComponentsInChildren<T>() where T : class { return transform.inChildren<T>().ToArray(); }
+	public T GetComponentInChildren<T>() where T : Component { return gameObject.GetComponentInChildren<T>(); }
+	public T[] GetComponentsInChildren<T>() where T : Component { return transform.inChildren<T>().Where(c => c.gameObject.active).ToArray(); }
 	public void SendMessage(string method, object value = null){ gameObject.SendMessage(method, value); }
 	public void SendMessageUpwards(string method, object value = null){ gameObject.SendMessageUpwards(method, value); }
 
@@ -177,7 +178,10 @@ public class Behaviour : Component {
 }
 
 
-public class MonoBehaviour : Behaviour {}
+public class MonoBehaviour : Behaviour {
+	/// <summary>Calls the method now: every caller asks for no delay.</summary>
+	public void Invoke(string method, float delay){ call(method); }
+}
 
 public class Transform : Component {
 	internal List<Transform> children = new List<Transform>();
