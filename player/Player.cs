@@ -1,6 +1,5 @@
-// The host's part: stands where the Unity player stands. It starts the game at scene 0 "Loader",
-// turns each typed line into input and runs frames; the engine stand-in prints what a player
-// would see and hear.
+// The host's part, where the Unity player stands: it starts the game at scene 0 "Loader", turns
+// each typed line into input and runs frames; the engine stand-in prints what a player sees and hears.
 using System;
 using UnityEngine;
 
@@ -11,7 +10,7 @@ public static class Player {
 		while(!Host.quit && (line = Console.ReadLine()) != null) Run(line);
 		if(!Host.quit) Application.Quit();
 	}
-	/// <summary>A new start of the game: no objects, the options and progress read from prefsPath.</summary>
+	// A new start of the game, its options and progress read from prefsPath.
 	public static void Start(string prefsPath){
 		Host.Reset(prefsPath);
 		Host.BuildScene = Scenes.Build;
@@ -26,15 +25,35 @@ public static class Player {
 				for(int frame = (int)(float.Parse(word[1]) * 60); frame > 0 && !Host.quit; frame--) Host.Frame();
 				return;
 			case "tap":
-				Host.Tap(word[1]);
+				if(!Host.Tap(word[1])){
+					Run("touch " + word[1]);
+					Run("lift " + word[1]);
+				}
+				Host.Frame();
+				return;
+			case "touch":
+			case "lift":
+				Host.Touch(((Controller)UnityEngine.Object.FindObjectOfType(typeof(Controller))).uiCamera, word[1], word[0] == "touch");
+				Host.Frame();
+				return;
+			case "hold":
+			case "release":
+				Host.Key(Enum.Parse<KeyCode>(word[1]), word[0] == "hold");
+				return;
+			case "tilt":
+				Input.acceleration = new Vector3(float.Parse(word[1]), 0, 0);
+				return;
+			case "hit":
+				Host.Hit(word[1], Host.Find("Ground").GetComponent<Collider>(), float.Parse(word[2]));
 				Host.Frame();
 				return;
 			case "key":
-				Host.Key(Enum.Parse<KeyCode>(word[1]), null);
+				Run("hold " + word[1]);
 				Host.Frame();
+				Run("release " + word[1]);
 				return;
 			}
-		}catch(Exception e) when(e is FormatException || e is ArgumentException || e is IndexOutOfRangeException){}
+		}catch(Exception e) when(e is FormatException or ArgumentException or IndexOutOfRangeException or NullReferenceException){}
 		Console.WriteLine("cannot read: " + line);
 	}
 }

@@ -3,58 +3,58 @@ using UnityEngine;
 
 public static class Scenes {
 	public static void Build(string scene){
-		switch(scene){
-		case "Loader": loader(); break;
-		case "Menu": menu(); break;
-		default: level(); break;
-		}
+		if(scene == "Loader") loader(); else if(scene == "Menu") menu(); else level();
 	}
-	static GameObject obj(string name, GameObject parent = null){
+	static GameObject obj(string name, Component parent = null){
 		GameObject go = new GameObject(name);
-		if(parent != null) go.transform.parent = parent.transform;
+		go.transform.parent = parent?.transform;
 		return go;
 	}
-	static AudioClip clip(string name){ return new AudioClip{ name = name }; }
+	static T add<T>(string name, Component parent = null) where T : Component, new() => obj(name, parent).AddComponent<T>();
+	static AudioClip clip(string name) => new AudioClip{ name = name };
+	static T control<T>(Component parent, string name, MonoBehaviour script = null, string method = null) where T : AutoSpriteControlBase, new(){
+		T control = add<T>(name, parent);
+		control.scriptWithMethodToInvoke = script;
+		control.methodToInvoke = method;
+		return control;
+	}
+	static T hidden<T>(T component) where T : Component {
+		component.gameObject.active = false;
+		return component;
+	}
 
 	static void loader(){
-		obj("App").AddComponent<App>();
-		obj("Music").AddComponent<Music>();
-		obj("OpenFeint").AddComponent<OpenFeintController>();
-		obj("Loader").AddComponent<Loader>().bar = obj("Loading bar").AddComponent<UIProgressBar>();
+		add<App>("App");
+		add<Music>("Music");
+		add<OpenFeintController>("OpenFeint");
+		add<Loader>("Loader").bar = add<UIProgressBar>("Loading bar");
 	}
 	static void menu(){
-		obj("Menu").AddComponent<MenuController>().music = clip("menu music");
-		GameObject panels = obj("Panels");
-		UIPanel main = obj("Main panel", panels).AddComponent<UIPanel>();
-		UIPanel options = obj("Options panel", panels).AddComponent<UIPanel>();
-		UIPanel levels = obj("Levels panel", panels).AddComponent<UIPanel>();
-		options.gameObject.active = levels.gameObject.active = false;
-		panels.AddComponent<MovePanels>().panels = new[]{ main, options, levels };
-		main.gameObject.AddComponent<XPPanel>().selectClip = clip("select");
-		UIButton[] keypad = { control<UIButton>(main, "Play", levels, "BringIn"), control<UIButton>(main, "Options", options, "BringIn"),
-			control<UIButton>(main, "Leaderboard", null, ""), control<UIButton>(main, "Quit", null, "") };
+		add<MenuController>("Menu").music = clip("menu music");
+		Transform panels = obj("Panels").transform;
+		UIPanel main = add<UIPanel>("Main panel", panels), options = hidden(add<UIPanel>("Options panel", panels)), levels = hidden(add<UIPanel>("Levels panel", panels));
+		panels.gameObject.AddComponent<MovePanels>().panels = new[]{ main, options, levels };
+		UIButton[] keypad = { control<UIButton>(main, "Play", levels, "BringIn"), control<UIButton>(main, "Options", options, "BringIn"), control<UIButton>(main, "Leaderboard"), control<UIButton>(main, "Quit") };
 		for(int i = 0; i < keypad.Length; i++){
 			keypad[i].transform.position = new Vector3(0, -i, 0);
 			keypad[i].gameObject.AddComponent<XPButton>().tabOrder = i;
 		}
+		main.gameObject.AddComponent<XPPanel>().selectClip = clip("select");
 		keypad[2].gameObject.AddComponent<OpenFeintLauncher>();
 		keypad[3].gameObject.AddComponent<EscapeQuit>();
-		control<UIButton>(main, "Full", null, "").gameObject.AddComponent<FullGameButton>();
+		control<UIButton>(main, "Full").gameObject.AddComponent<FullGameButton>();
 
 		LevelsController list = levels.gameObject.AddComponent<LevelsController>();
-		list.levelButtonSource = control<UIButton>(levels, "Cell", null, "");
+		list.levelButtonSource = control<UIButton>(levels, "Cell");
 		list.levelButtonSource.gameObject.AddComponent<LevelButton>();
-		list.nextButton = control<UIButton>(levels, "Next", null, "");
+		list.nextButton = control<UIButton>(levels, "Next");
 		list.nextButton.gameObject.AddComponent<MessageSender>().methodName = "Next";
-		list.prevButton = control<UIButton>(levels, "Prev", null, "");
+		list.prevButton = control<UIButton>(levels, "Prev");
 		list.prevButton.gameObject.AddComponent<MessageSender>().methodName = "Prev";
 		control<UIButton>(levels, "Back", main, "BringIn").gameObject.AddComponent<EscapeBack>();
-
-		CallForAction call = obj("Call for action").AddComponent<CallForAction>();
-		call.panel = obj("Call for action panel", call.gameObject).AddComponent<UIPanel>();
-		call.panel.gameObject.active = false;
-		GameObject logo = obj("Logo", options.gameObject);
-		logo.AddComponent<Renderer>();
+		CallForAction call = add<CallForAction>("Call for action");
+		call.panel = hidden(add<UIPanel>("Buy the full game", call));
+		GameObject logo = add<Renderer>("Logo", options).gameObject;
 		logo.AddComponent<Cheater>();
 		logo.AddComponent<Unlocker>();
 
@@ -64,27 +64,90 @@ public static class Scenes {
 		settings.controls = control<UIStateToggleBtn>(options, "Controls", settings, "ControlsTaped");
 		control<UIButton>(options, "Erase", settings, "EraseProgress");
 		control<UIButton>(options, "Back", main, "BringIn");
-		foreach(string key in new[]{ "options", "music", "effects", "controls", "erase", "back" }) text(options, key + " label", key).gameObject.AddComponent<Localized>();
-
-		YesNoPanel question = obj("Question").AddComponent<YesNoPanel>();
-		question.panel = obj("Question panel", question.gameObject).AddComponent<UIPanel>();
-		question.panel.gameObject.active = false;
-		text(question.panel, "Question text", "");
+		foreach(string key in new[]{ "options", "music", "effects", "controls", "erase", "back" }){
+			TextMesh label = add<TextMesh>(key + " label", options);
+			label.text = key;
+			label.gameObject.AddComponent<Localized>();
+		}
+		YesNoPanel question = add<YesNoPanel>("Question");
+		question.panel = hidden(add<UIPanel>("Question panel", question));
+		add<TextMesh>("Question text", question.panel);
 		control<UIButton>(question.panel, "Yes", question, "Yes");
 		control<UIButton>(question.panel, "No", question, "No");
 	}
+	// Every level: the bike and rider, the ground, the two control sets, the pause menu, the screens.
 	static void level(){
-		text(null, "Level label", "").gameObject.AddComponent<LevelLabel>();
+		add<LevelLabel>("Level label").gameObject.AddComponent<TextMesh>();
+		add<Camera>("Main Camera");
+		obj("Ground").AddComponent<Collider>().gameObject.layer = Const.Land;
+
+		Bike bike = body("Bike", null).AddComponent<Bike>();
+		bike.throttleClip = clip("engine");
+		bike.gameObject.AddComponent<InertiaTensor>();
+		bike.exhaust = add<ParticleEmitter>("Exhaust", bike);
+		bike.frontWheel = wheel(bike, "FrontWheel");
+		bike.rearWheel = wheel(bike, "RearWheel");
+		bike.rearFork = body("Fork", bike).rigidbody;
+		HingeJointCreator fork = bike.gameObject.AddComponent<HingeJointCreator>();
+		fork.targetTransform = bike.rearFork.transform;
+		fork.connectedBody = bike.rearWheel;
+		Rider rider = bike.rider = add<Rider>("Rider", bike);
+		rider.bike = bike;
+		rider.root = body("Body", rider).rigidbody;
+		rider.head = body("Head", rider).transform;
+		rider.lookPoint = obj("Look", rider).transform;
+		rider.hips = new[]{ body("Thigh", rider).AddComponent<CharacterJoint>() };
+		rider.knees = new[]{ body("Shin", rider).AddComponent<CharacterJoint>() };
+		rider.foots = new[]{ body("Foot", rider).AddComponent<HingeJoint>() };
+		rider.pain = new[]{ clip("ouch") };
+		rider.hit = new[]{ clip("thud") };
+
+		Controller controller = add<Controller>("Controller");
+		controller.bike = bike;
+		controller.rider = rider;
+		controller.uiCamera = add<Camera>("UI Camera");
+		controller.acceleratorUI = controls("AcceleratorUI", false);
+		controller.buttonsUI = controls("ButtonsUI", true);
+		controller.tapSource = controller.gameObject.AddComponent<AudioSource>();
+		controller.gameObject.AddComponent<EffectsMute>();
+		controller.selectClip = clip("select");
+		Transform pause = (controller.continueButton = obj("Pause menu")).transform;
+		controller.continueCollider = gui(pause, "Continue", 6);
+		controller.restartCollider = gui(pause, "Restart", 7);
+		controller.exitCollider = gui(pause, "Exit", 8);
+		controller.failController = add<ControllerFail>("Fail screen");
+		controller.finishController = add<ControllerFinish>("Finish screen");
 	}
-	static T control<T>(Component parent, string name, MonoBehaviour script, string method) where T : AutoSpriteControlBase, new(){
-		T control = obj(name, parent.gameObject).AddComponent<T>();
-		control.scriptWithMethodToInvoke = script;
-		control.methodToInvoke = method;
-		return control;
+	static GameObject body(string name, Component parent){
+		GameObject body = obj(name, parent);
+		body.AddComponent<Rigidbody>();
+		body.AddComponent<Collider>();
+		return body;
 	}
-	static TextMesh text(Component parent, string name, string text){
-		TextMesh mesh = obj(name, parent?.gameObject).AddComponent<TextMesh>();
-		mesh.text = text;
-		return mesh;
+	static Rigidbody wheel(Bike bike, string name){
+		GameObject wheel = body(name, bike);
+		wheel.AddComponent<Wheel>().dirt = add<ParticleEmitter>(name + "Dirt", wheel.transform);
+		Hit hit = wheel.AddComponent<Hit>();
+		hit.ignores = new Collider[0];
+		hit.hit = new[]{ clip("bump") };
+		return wheel.rigidbody;
+	}
+	static ControllerUI controls(string name, bool tilt){
+		ControllerUI ui = add<ControllerUI>(name);
+		ui.throttleButton = gui(ui, "Throttle", 0);
+		ui.dragButton = gui(ui, "Brake", 1);
+		ui.jumpButton = gui(ui, "Jump", 2);
+		ui.pauseButton = gui(ui, "Pause", 3);
+		ui.tiltLeftButton = tilt ? gui(ui, "Left", 4) : null;
+		ui.tiltRightButton = tilt ? gui(ui, "Right", 5) : null;
+		return ui;
+	}
+	// A touch button on the Gui layer, in a slot across the UI camera's screen.
+	static Collider gui(Component parent, string name, int slot){
+		Collider button = add<Collider>(name, parent);
+		button.gameObject.layer = Const.Gui;
+		button.transform.position = new Vector3(slot * 50 - 220, 0, 5);
+		button.size = new Vector3(40, 40, 1);
+		return button;
 	}
 }

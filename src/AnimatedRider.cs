@@ -9,5 +9,6 @@ public class AnimatedRider : MonoBehaviour {
 	}
 		
 	protected void Start(){
+		animation.Play();
 	}
 }

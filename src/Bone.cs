@@ -14,5 +14,6 @@ public class Bone : MonoBehaviour {
 	/// Rigidbody.
 	/// </summary>
 	protected void OnCollisionEnter(Collision coll){
+		rider.OnBoneCollision(coll);
 	}
 }

@@ -56,15 +56,47 @@ public class Controller : MonoBehaviour {
 	public Controller(){
 	}
 	protected void Start(){
+		sharedController = this;
+		bool buttons = PlayerPrefs.GetInt(Const.Control, 0) == 1;
+		ui = buttons ? buttonsUI : acceleratorUI;
+		acceleratorUI.gameObject.active = !buttons;
+		buttonsUI.gameObject.active = buttons;
+		failController.gameObject.active = false;
+		finishController.gameObject.active = false;
+		continueButton.active = false;
+		installCamera();
 	}
 	protected void OnEnable(){
+		Music.StopMusic();
 	}
 	/// <summary>
 	/// OnDisable also runs when the object is destroyed, for example on a scene load.
 	/// </summary>
 	protected void OnDisable(){
+		Time.timeScale = 1;
 	}
 	protected void Update(){
+		float tilt = ui == acceleratorUI ? Input.acceleration.x : 0;
+		bike.throttle = 0;
+		bike.drag = false;
+		foreach(Touch touch in Input.touches){
+			RaycastHit hit;
+			if(!Physics.Raycast(uiCamera.ScreenPointToRay(touch.position), out hit, 1000, Const.GuiMask)) continue;
+			if(hit.collider == ui.throttleButton) bike.throttle = 1;
+			if(hit.collider == ui.dragButton) bike.drag = true;
+			if(hit.collider == ui.tiltLeftButton) tilt = -1;
+			if(hit.collider == ui.tiltRightButton) tilt = 1;
+			if(touch.phase != TouchPhase.Began) continue;
+			if(hit.collider == ui.jumpButton) rider.Jump();
+			if(hit.collider == ui.pauseButton) Pause();
+		}
+		if(Input.GetKey(KeyCode.UpArrow)) bike.throttle = 1;
+		if(Input.GetKey(KeyCode.DownArrow)) bike.drag = true;
+		if(Input.GetKey(KeyCode.LeftArrow)) tilt = -1;
+		if(Input.GetKey(KeyCode.RightArrow)) tilt = 1;
+		if(Input.GetKeyDown(KeyCode.Space)) rider.Jump();
+		if(Input.GetKeyDown(KeyCode.Escape)) Pause();
+		bike.tilt = rider.tilt = tilt;
 	}
 	public void StartDistance(){
 	}
@@ -79,6 +111,9 @@ public class Controller : MonoBehaviour {
 	public void Restart(){
 	}
 	public void Stop(){
+		bike.throttle = 0;
+		bike.drag = false;
+		enabled = false;
 	}
 	/// <summary>
 	/// Here the parameter paused hides the field paused, so use this.paused to reach the field.
@@ -92,6 +127,7 @@ public class Controller : MonoBehaviour {
 	public void Continue(){
 	}
 	private void installCamera(){
+		Camera.main.transform.position = bike.transform.position + new Vector3(0, 2, -10);
 	}
 	public void CheckpointSave(Checkpoint checkpoint){
 	}

@@ -16,5 +16,8 @@ public class ControllerUI : MonoBehaviour {
 	public ControllerUI(){
 	}
 	protected void Start(){
+		foreach(Collider button in new[]{ throttleButton, dragButton, jumpButton, tiltLeftButton, tiltRightButton, pauseButton }){
+			if(button != null) button.gameObject.layer = Const.Gui;
+		}
 	}
 }

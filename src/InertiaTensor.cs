@@ -8,5 +8,6 @@ public class InertiaTensor : MonoBehaviour {
 	/// Start runs once, before this component's first Update.
 	/// </summary>
 	protected void Start(){
+		rigidbody.inertiaTensor = Vector3.one;
 	}
 }

@@ -11,5 +11,6 @@ public class KeepRotation : MonoBehaviour {
 	/// overwrite a rotation set here.
 	/// </summary>
 	protected void Update(){
+		transform.rotation = Quaternion.identity;
 	}
 }

@@ -22,16 +22,13 @@ public class OptionsController : MonoBehaviour {
 	}
 	
 	public void ControlsTaped(){
-		UserPrefs.Buttons = PlayerPrefs.GetInt(Const.Control, 0) == 0;
-		updateButtons();
+		UserPrefs.Buttons = controls.StateNum == 1;
 	}
 	public void EffectsTaped(){
-		UserPrefs.Effects = PlayerPrefs.GetInt(Const.Effects, 1) == 0;
-		updateButtons();
+		UserPrefs.Effects = effects.StateNum == 1;
 	}
 	public void MusicTapped(){
-		UserPrefs.MusicEnabled = PlayerPrefs.GetInt(Const.Music, 1) == 0;
-		updateButtons();
+		UserPrefs.MusicEnabled = music.StateNum == 1;
 	}
 	public void EraseProgress(){
 		YesNoPanel question = (YesNoPanel)FindObjectOfType(typeof(YesNoPanel));

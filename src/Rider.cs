@@ -36,19 +36,28 @@ public class Rider : MonoBehaviour {
 	}
 
 	protected void Start(){
+		createHeadAudio();
+		createBones();
 	}
 	private void createHeadAudio(){
+		headAudio = head.gameObject.AddComponent<AudioSource>();
 	}
 	private void createBones(){
+		foreach(Rigidbody body in GetComponentsInChildren<Rigidbody>()) body.gameObject.AddComponent<Bone>().rider = this;
 	}
 	protected void Update(){
+		updateHead();
+		if(jumping && bike.rigidbody.velocity.y <= 0) jumping = false;
 	}
 	/// <summary>
 	/// Runs on the physics step, which can be zero or several times per rendered frame.
 	/// </summary>
 	protected void FixedUpdate(){
+		if(!falled) updatePose();
 	}
 	private void updateHead(){
+		Vector3 look = lookPoint.position - head.position;
+		head.rotation = Quaternion.AngleAxis(Mathf.Atan2(look.y, look.x) * Mathf.Rad2Deg, Vector3.forward);
 	}
 	/// <summary>
 	/// OnDrawGizmos runs only in the editor.
@@ -56,13 +65,29 @@ public class Rider : MonoBehaviour {
 	protected void OnDrawGizmos(){
 	}
 	public void OnBoneCollision(Collision coll){
+		if(falled || coll.gameObject.layer != Const.Land) return;
+		if(coll.relativeVelocity.magnitude > 8) Fall();
+		else Effects.PlayClipAtPoint(hit[Random.Range(0, hit.Length)], head.position);
 	}
 	public void Fall(){
+		falled = true;
+		removeJoints();
+		headAudio.clip = pain[Random.Range(0, pain.Length)];
+		headAudio.Play();
+		bike.Fall();
+		Controller.sharedController.Fall();
 	}
 	private void removeJoints(){
+		foreach(CharacterJoint joint in hips) Destroy(joint);
+		foreach(CharacterJoint joint in knees) Destroy(joint);
+		foreach(HingeJoint joint in foots) Destroy(joint);
 	}
 	private void updatePose(){
+		root.AddTorque(new Vector3(0, 0, -tilt * 20));
 	}
 	public void Jump(){
+		if(jumping || falled) return;
+		jumping = true;
+		bike.rigidbody.AddForce(Vector3.up * 300);
 	}
 }

@@ -9,6 +9,7 @@ public class RigidbodySleeper : MonoBehaviour {
 	/// Start runs once, in the first frame this component is enabled.
 	/// </summary>
 	public void Start(){
+		rigidbody.Sleep();
 	}
 
 }

@@ -12,11 +12,14 @@ public class RotationKeeper : MonoBehaviour {
 	public RotationKeeper(){
 	}
 	protected void Start(){
+		_transform = transform;
+		rotation = _transform.rotation;
 	}
 	/// <summary>
 	/// LateUpdate runs after every Update in the frame, so a rotation set here overrides changes
 	/// made during Update.
 	/// </summary>
 	protected void LateUpdate(){
+		_transform.rotation = rotation;
 	}
 }

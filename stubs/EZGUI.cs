@@ -1,33 +1,24 @@
-// Stand-in for the EZ GUI menu controls: a tapped control calls its script's method by name,
-// a panel brought in dismisses its sibling panels, and what a player would see is printed.
+// Stand-in for the EZ GUI menu controls: a tapped control calls its script's method by name, a
+// panel brought in dismisses its sibling panels, and what a player would see is printed.
 using System.Linq;
 using UnityEngine;
 
 public class AutoSpriteControlBase : MonoBehaviour {
 	public MonoBehaviour scriptWithMethodToInvoke;
-	public string methodToInvoke = "";
+	public string methodToInvoke;
 	internal bool hidden, selected;
 
 	public void Hide(bool hide){
 		if(hide != hidden) Application.Show(name + (hide ? " hidden" : " shown"));
 		hidden = hide;
 	}
-	/// <summary>The keypad focus: a selected control is drawn highlighted.</summary>
-	public bool Selected {
-		get { return selected; }
-		set { if(value && !selected) Application.Show(name + " selected"); selected = value; }
-	}
-	internal virtual void tap(){
-		if(scriptWithMethodToInvoke != null) scriptWithMethodToInvoke.Invoke(methodToInvoke, 0);
-	}
+	public bool Selected { get => selected; set { if(value && !selected) Application.Show(name + " selected"); selected = value; } }
+	internal virtual void tap() => scriptWithMethodToInvoke?.Invoke(methodToInvoke, 0);
 }
 
 public class UIButton : AutoSpriteControlBase {
 	string shown = "";
-	public string Text {
-		get { return shown; }
-		set { if(value != shown) Application.Show(name + " shows: " + value); shown = value; }
-	}
+	public string Text { get => shown; set { if(value != shown) Application.Show(name + " shows: " + value); shown = value; } }
 }
 
 public class UIStateToggleBtn : AutoSpriteControlBase {
@@ -44,7 +35,7 @@ public class UIStateToggleBtn : AutoSpriteControlBase {
 
 public class UIPanelBase : MonoBehaviour {
 	public void BringIn(){
-		foreach(UIPanelBase other in transform.parent.GetComponentsInChildren<UIPanelBase>().Where(p => p.transform.parent == transform.parent && p != this && p.gameObject.active)) other.Dismiss();
+		foreach(UIPanelBase other in transform.parent.GetComponentsInChildren<UIPanelBase>().Where(p => p != this)) other.Dismiss();
 		gameObject.active = true;
 		Application.Show(name + " brought in");
 	}
@@ -57,9 +48,6 @@ public class UIPanelBase : MonoBehaviour {
 public class UIPanel : UIPanelBase {}
 
 public class UIProgressBar : MonoBehaviour {
-	float progress = -1;
-	public float Value {
-		get { return progress; }
-		set { if(value != progress) Application.Show(name + ": " + (int)(value * 100) + "%"); progress = value; }
-	}
+	float shown = -1;
+	public float Value { get => shown; set { if(value != shown) Application.Show(name + ": " + (int)(value * 100) + "%"); shown = value; } }
 }

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Starts the game as the player does and keeps what it printed.</summary>
+// Starts the game as the player does and keeps what it printed.
 public static class Game {
 	public static List<string> Start(string prefsPath = null){
 		List<string> seen = new List<string>();
@@ -14,15 +13,16 @@ public static class Game {
 		Player.Start(prefsPath ?? Path.GetTempFileName());
 		return seen;
 	}
-	public static int Count<T>() where T : Component {
-		return GameObject.all.Count(g => g.GetComponent<T>() != null);
+	public static List<string> Ride(int buttons = 0){
+		string prefs = Path.GetTempFileName();
+		File.WriteAllText(prefs, "Control " + buttons);
+		List<string> seen = Start(prefs);
+		App.LoadLevel(0);
+		Player.Run("wait 0.1");
+		return seen;
 	}
-	/// <summary>Asserts that the lines were printed, in this order, among others.</summary>
 	public static void Printed(List<string> seen, params string[] lines){
 		int at = 0;
-		foreach(string line in lines){
-			at = seen.IndexOf(line, at);
-			Assert.True(at >= 0, "missing \"" + line + "\" in:\n" + string.Join("\n", seen));
-		}
+		foreach(string line in lines) Assert.True((at = seen.IndexOf(line, at)) >= 0, line);
 	}
 }
