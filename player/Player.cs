@@ -47,6 +47,12 @@ public static class Player {
 				Host.Hit(word[1], Host.Find("Ground").GetComponent<Collider>(), float.Parse(word[2]));
 				Host.Frame();
 				return;
+			case "background":
+			case "foreground":
+				Host.Broadcast("OnApplicationPause", word[0] == "background");
+				Host.Broadcast("OnApplicationFocus", word[0] == "foreground");
+				Host.Frame();
+				return;
 			case "key":
 				Run("hold " + word[1]);
 				Host.Frame();

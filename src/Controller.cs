@@ -82,6 +82,13 @@ public class Controller : MonoBehaviour {
 		foreach(Touch touch in Input.touches){
 			RaycastHit hit;
 			if(!Physics.Raycast(uiCamera.ScreenPointToRay(touch.position), out hit, 1000, Const.GuiMask)) continue;
+			if(paused){
+				if(touch.phase == TouchPhase.Began && hit.collider.transform.parent == continueButton.transform){
+					selectCollider(hit.collider);
+					pressSelected();
+				}
+				continue;
+			}
 			if(hit.collider == ui.throttleButton) bike.throttle = 1;
 			if(hit.collider == ui.dragButton) bike.drag = true;
 			if(hit.collider == ui.tiltLeftButton) tilt = -1;
@@ -89,6 +96,12 @@ public class Controller : MonoBehaviour {
 			if(touch.phase != TouchPhase.Began) continue;
 			if(hit.collider == ui.jumpButton) rider.Jump();
 			if(hit.collider == ui.pauseButton) Pause();
+		}
+		if(paused){
+			if(Input.GetKeyDown(KeyCode.UpArrow)) selectNext(false);
+			if(Input.GetKeyDown(KeyCode.DownArrow)) selectNext(true);
+			if(Input.GetKeyDown(KeyCode.Return)) pressSelected();
+			return;
 		}
 		if(Input.GetKey(KeyCode.UpArrow)) bike.throttle = 1;
 		if(Input.GetKey(KeyCode.DownArrow)) bike.drag = true;
@@ -107,8 +120,10 @@ public class Controller : MonoBehaviour {
 	public void Fall(){
 	}
 	public void Exit(){
+		App.LoadMainMenu();
 	}
 	public void Restart(){
+		App.ReloadLevel();
 	}
 	public void Stop(){
 		bike.throttle = 0;
@@ -119,12 +134,21 @@ public class Controller : MonoBehaviour {
 	/// Here the parameter paused hides the field paused, so use this.paused to reach the field.
 	/// </summary>
 	protected void OnApplicationPause(bool paused){
+		if(paused && !this.paused) Pause();
 	}
 	protected void OnApplicationFocus(bool focused){
+		if(!focused && !paused) Pause();
 	}
 	public void Pause(){
+		paused = true;
+		Time.timeScale = 0;
+		continueButton.active = true;
+		selectCollider(continueCollider);
 	}
 	public void Continue(){
+		paused = false;
+		Time.timeScale = 1;
+		continueButton.active = false;
 	}
 	private void installCamera(){
 		Camera.main.transform.position = bike.transform.position + new Vector3(0, 2, -10);
@@ -132,9 +156,17 @@ public class Controller : MonoBehaviour {
 	public void CheckpointSave(Checkpoint checkpoint){
 	}
 	private void selectNext(bool forward){
+		Collider[] colliders = { continueCollider, restartCollider, exitCollider };
+		selectCollider(colliders[(System.Array.IndexOf(colliders, currentCollider) + (forward ? 1 : 2)) % 3]);
 	}
 	private void pressSelected(){
+		if(currentCollider == continueCollider) Continue();
+		if(currentCollider == restartCollider) Restart();
+		if(currentCollider == exitCollider) Exit();
 	}
 	private void selectCollider(Collider coll){
+		currentCollider = coll;
+		tapSource.clip = selectClip;
+		tapSource.Play();
 	}
 }
