@@ -168,6 +168,7 @@ public static class Host {
 		Time.timeScale = 1;
 		Input.held.Clear(); Input.touches = new Touch[0]; Input.acceleration = Vector3.zero;
 		PlayerPrefs.path = prefsPath;
+		PlayerPrefs.values = null;
 		quit = false;
 	}
 	public static GameObject Find(string name) => GameObject.all.LastOrDefault(g => g.name == name && g.active) ?? throw new ArgumentException(name);
@@ -242,13 +243,13 @@ public static class Input {
 	public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 }
 
-// Kept in a file, "key value" a line, so options and progress survive a restart.
+// Kept in memory and written to a file, "key value" a line, so options and progress survive a restart.
 public static class PlayerPrefs {
 	internal static string path;
-	static Dictionary<string, string> all() => File.Exists(path) ? File.ReadAllLines(path).Select(l => l.Split(' ', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
+	internal static Dictionary<string, string> values;
+	static Dictionary<string, string> all() => values ??= File.Exists(path) ? File.ReadAllLines(path).Select(l => l.Split(' ', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
 	static void set(string key, string value){
-		var values = all();
-		if(value == null) values.Remove(key); else values[key] = value;
+		if(value == null) all().Remove(key); else all()[key] = value;
 		File.WriteAllLines(path, values.Select(p => p.Key + " " + p.Value));
 	}
 	public static int GetInt(string key, int defaultValue = 0) => all().GetValueOrDefault(key) is string v ? int.Parse(v) : defaultValue;
