@@ -1,23 +1,19 @@
 // The host's part, where the Unity player stands: it starts the game at scene 0 "Loader", turns
 // each typed line into input and runs frames; the engine stand-in prints what a player sees and hears.
 using System;
+using System.Linq;
 using UnityEngine;
 
 public static class Player {
 	public static void Main(){
-		Start("PlayerPrefs.txt");
+		Host.BuildScene = Scenes.Build;
+		Application.LoadLevel("Loader");
+		Run("wait 0.5");
 		string line;
 		while(!Host.quit && (line = Console.ReadLine()) != null) Run(line);
 		if(!Host.quit) Application.Quit();
 	}
-	// A new start of the game, its options and progress read from prefsPath.
-	public static void Start(string prefsPath){
-		Host.Reset(prefsPath);
-		Host.BuildScene = Scenes.Build;
-		Application.LoadLevel("Loader");
-		Run("wait 0.5");
-	}
-	public static void Run(string line){
+	static void Run(string line){
 		string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		try{
 			switch(word[0]){
@@ -32,8 +28,12 @@ public static class Player {
 				Host.Frame();
 				return;
 			case "touch":
+				Vector3 at = ((Controller)UnityEngine.Object.FindObjectOfType(typeof(Controller))).uiCamera.WorldToScreenPoint(Host.Find(word[1]).transform.position);
+				Input.touches = Input.touches.Append(new Touch{ fingerId = word[1].GetHashCode(), position = at }).ToArray();
+				Host.Frame();
+				return;
 			case "lift":
-				Host.Touch(((Controller)UnityEngine.Object.FindObjectOfType(typeof(Controller))).uiCamera, word[1], word[0] == "touch");
+				for(int i = 0; i < Input.touches.Length; i++) if(Input.touches[i].fingerId == word[1].GetHashCode()) Input.touches[i].phase = TouchPhase.Ended;
 				Host.Frame();
 				return;
 			case "hold":
@@ -44,7 +44,10 @@ public static class Player {
 				Input.acceleration = new Vector3(float.Parse(word[1]), 0, 0);
 				return;
 			case "hit":
-				Host.Hit(word[1], Host.Find("Ground").GetComponent<Collider>(), float.Parse(word[2]));
+				GameObject target = Host.Find(word[1]);
+				Rigidbody body = target.transform.root.gameObject.rigidbody;
+				if(body != null) body.velocity.y = 0;
+				target.SendMessage("OnCollisionEnter", new Collision{ relativeVelocity = new Vector3(0, float.Parse(word[2]), 0), collider = Host.Find("Ground").GetComponent<Collider>() });
 				Host.Frame();
 				return;
 			case "background":

@@ -6,19 +6,18 @@ using UnityEngine;
 public class AutoSpriteControlBase : MonoBehaviour {
 	public MonoBehaviour scriptWithMethodToInvoke;
 	public string methodToInvoke;
-	internal bool hidden, selected;
+	internal bool hidden;
 
 	public void Hide(bool hide){
 		if(hide != hidden) Application.Show(name + (hide ? " hidden" : " shown"));
 		hidden = hide;
 	}
-	public bool Selected { get => selected; set { if(value && !selected) Application.Show(name + " selected"); selected = value; } }
+	public bool Selected { get; set { if(value && !field) Application.Show(name + " selected"); field = value; } }
 	internal virtual void tap() => scriptWithMethodToInvoke?.Invoke(methodToInvoke, 0);
 }
 
 public class UIButton : AutoSpriteControlBase {
-	string shown = "";
-	public string Text { get => shown; set { if(value != shown) Application.Show(name + " shows: " + value); shown = value; } }
+	public string Text { get; set { if(value != field) Application.Show(name + " shows: " + value); field = value; } } = "";
 }
 
 public class UIStateToggleBtn : AutoSpriteControlBase {
@@ -48,6 +47,5 @@ public class UIPanelBase : MonoBehaviour {
 public class UIPanel : UIPanelBase {}
 
 public class UIProgressBar : MonoBehaviour {
-	float shown = -1;
-	public float Value { get => shown; set { if(value != shown) Application.Show(name + ": " + (int)(value * 100) + "%"); shown = value; } }
+	public float Value { get; set { if(value != field) Application.Show(name + ": " + (int)(value * 100) + "%"); field = value; } } = -1;
 }

@@ -102,11 +102,7 @@ public class AudioSource : Behaviour {
 	public AudioClip clip;
 	public bool loop, mute, isPlaying;
 	public float volume;
-	float shownPitch = 1;
-	public float pitch {
-		get => shownPitch;
-		set { if(Math.Round(value, 1) != Math.Round(shownPitch, 1)) Application.Show(clip.name + " at pitch " + Math.Round(value, 1)); shownPitch = value; }
-	}
+	public float pitch { get; set { if(Math.Round(value, 1) != Math.Round(field, 1)) Application.Show(clip.name + " at pitch " + Math.Round(value, 1)); field = value; } } = 1;
 	public void Play(){
 		isPlaying = true;
 		if(!mute) Application.Show("plays " + clip.name + (loop ? " (loop)" : ""));
@@ -119,8 +115,7 @@ public class AudioSource : Behaviour {
 }
 
 public class ParticleEmitter : Component {
-	bool on;
-	public bool emit { get => on; set { if(value != on) Application.Show(name + (value ? " emits" : " stops emitting")); on = value; } }
+	public bool emit { get; set { if(value != field) Application.Show(name + (value ? " emits" : " stops emitting")); field = value; } }
 }
 
 public class Animation : Component {
@@ -131,8 +126,7 @@ public class Renderer : Component {}
 public class PhysicMaterial : Object {}
 
 public class TextMesh : Component {
-	string shown = "";
-	public string text { get => shown; set { if(value != shown && gameObject.active) Application.Show(name + " shows: " + value); shown = value; } }
+	public string text { get; set { if(value != field && gameObject.active) Application.Show(name + " shows: " + value); field = value; } } = "";
 }
 
 public class TextAsset : Object {

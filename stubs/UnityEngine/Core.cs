@@ -27,13 +27,9 @@ public class Object {
 	public static Object FindObjectOfType(Type type) => GameObject.all.Where(g => g.active).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
 	public static void DontDestroyOnLoad(Object o) => ((GameObject)o).keep = true;
 	public static Object Instantiate(Object original){
-		var map = new Dictionary<Component, Component>();
-		GameObject source = ((Component)original).gameObject, copy = source.copy(source.transform.parent, map);
-		foreach(var pair in map)
-			for(Type t = pair.Key.GetType(); t != typeof(Component) && !(pair.Key is Transform); t = t.BaseType)
-				foreach(FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) f.SetValue(pair.Value, f.GetValue(pair.Key));
+		GameObject source = ((Component)original).gameObject, copy = source.copy(source.transform.parent);
 		copy.wake();
-		return map[(Component)original];
+		return copy.components[source.components.IndexOf((Component)original)];
 	}
 }
 
@@ -77,16 +73,13 @@ public class GameObject : Object {
 		all.Remove(this);
 		transform.parent = null;
 	}
-	internal GameObject copy(Transform parent, Dictionary<Component, Component> map){
+	// A copy of this object and its children, each component with this one's field values.
+	internal GameObject copy(Transform parent){
 		GameObject g = new GameObject(name){ layer = layer, activeSelf = activeSelf };
 		g.transform.position = transform.position;
 		g.transform.parent = parent;
-		map[transform] = g.transform;
-		foreach(Component c in components.Skip(1)){
-			g.components.Add(map[c] = (Component)Activator.CreateInstance(c.GetType()));
-			map[c].gameObject = g;
-		}
-		transform.children.ToList().ForEach(t => t.gameObject.copy(g.transform, map));
+		g.components.AddRange(components.Skip(1).Select(c => c.clone(g)));
+		transform.children.ToList().ForEach(t => t.gameObject.copy(g.transform));
 		return g;
 	}
 }
@@ -105,6 +98,12 @@ public class Component : Object {
 	public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
 	public void SendMessageUpwards(string method, object value = null){
 		for(Transform t = transform; t != null; t = t.parent) t.gameObject.SendMessage(method, value);
+	}
+	internal Component clone(GameObject g){
+		Component c = (Component)MemberwiseClone();
+		c.gameObject = g;
+		c.awoken = c.started = false;
+		return c;
 	}
 	internal void wake(){
 		if(destroyed || !gameObject.active) return;
@@ -144,7 +143,7 @@ public class Transform : Component {
 }
 
 public static class Host {
-	public static Action<string> BuildScene, Output = Console.WriteLine;
+	public static Action<string> BuildScene;
 	public static bool quit;
 
 	public static void Frame(){
@@ -163,14 +162,6 @@ public static class Host {
 			}
 		}
 	}
-	public static void Reset(string prefsPath){
-		GameObject.all.ToList().ForEach(g => g.destroy());
-		Time.timeScale = 1;
-		Input.held.Clear(); Input.touches = new Touch[0]; Input.acceleration = Vector3.zero;
-		PlayerPrefs.path = prefsPath;
-		PlayerPrefs.values = null;
-		quit = false;
-	}
 	public static GameObject Find(string name) => GameObject.all.LastOrDefault(g => g.name == name && g.active) ?? throw new ArgumentException(name);
 	public static void Broadcast(string method, object value = null) => GameObject.all.Where(g => g.active).ToList().ForEach(g => g.SendMessage(method, value));
 	public static bool Tap(string name){
@@ -179,20 +170,9 @@ public static class Host {
 		control.tap();
 		return true;
 	}
-	public static void Touch(Camera camera, string name, bool down){
-		int id = name.GetHashCode();
-		if(down) Input.touches = Input.touches.Append(new Touch{ fingerId = id, position = camera.WorldToScreenPoint(Find(name).transform.position) }).ToArray();
-		else for(int i = 0; i < Input.touches.Length; i++) if(Input.touches[i].fingerId == id) Input.touches[i].phase = TouchPhase.Ended;
-	}
 	public static void Key(KeyCode key, bool hold){
 		if(!hold) Input.held.Remove(key);
 		else if(Input.held.Add(key)) Input.down.Add(key);
-	}
-	public static void Hit(string name, Collider ground, float speed){
-		GameObject target = Find(name);
-		Rigidbody body = target.transform.root.gameObject.rigidbody;
-		if(body != null) body.velocity.y = 0;
-		target.SendMessage("OnCollisionEnter", new Collision{ relativeVelocity = new Vector3(0, speed, 0), collider = ground });
 	}
 }
 
@@ -210,7 +190,7 @@ public static class Application {
 		Show("the app quits");
 		Host.quit = true;
 	}
-	internal static void Show(string line) => Host.Output(line);
+	internal static void Show(string line) => Console.WriteLine(line);
 	internal static void loadPending(){
 		if(pending == null) return;
 		loadedLevelName = pending;
@@ -243,18 +223,18 @@ public static class Input {
 	public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 }
 
-// Kept in memory and written to a file, "key value" a line, so options and progress survive a restart.
+// Kept in memory and written to PlayerPrefs.txt in the current folder, "key value" a line, so options
+// and progress survive a restart.
 public static class PlayerPrefs {
-	internal static string path;
-	internal static Dictionary<string, string> values;
-	static Dictionary<string, string> all() => values ??= File.Exists(path) ? File.ReadAllLines(path).Select(l => l.Split(' ', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
+	const string path = "PlayerPrefs.txt";
+	static Dictionary<string, string> values = File.Exists(path) ? File.ReadAllLines(path).Select(l => l.Split(' ', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
 	static void set(string key, string value){
-		if(value == null) all().Remove(key); else all()[key] = value;
+		if(value == null) values.Remove(key); else values[key] = value;
 		File.WriteAllLines(path, values.Select(p => p.Key + " " + p.Value));
 	}
-	public static int GetInt(string key, int defaultValue = 0) => all().GetValueOrDefault(key) is string v ? int.Parse(v) : defaultValue;
+	public static int GetInt(string key, int defaultValue = 0) => values.GetValueOrDefault(key) is string v ? int.Parse(v) : defaultValue;
 	public static void SetInt(string key, int value) => set(key, value.ToString());
-	public static float GetFloat(string key, float defaultValue = 0) => all().GetValueOrDefault(key) is string v ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
+	public static float GetFloat(string key, float defaultValue = 0) => values.GetValueOrDefault(key) is string v ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
 	public static void SetFloat(string key, float value) => set(key, value.ToString(CultureInfo.InvariantCulture));
 	public static void DeleteKey(string key) => set(key, null);
 }
