@@ -20,22 +20,6 @@ public static class Player {
 			case "wait":
 				for(int frame = (int)(float.Parse(word[1]) * 60); frame > 0 && !Host.quit; frame--) Host.Frame();
 				return;
-			case "tap":
-				if(!Host.Tap(word[1])){
-					Run("touch " + word[1]);
-					Run("lift " + word[1]);
-				}
-				Host.Frame();
-				return;
-			case "touch":
-				Vector3 at = ((Controller)UnityEngine.Object.FindObjectOfType(typeof(Controller))).uiCamera.WorldToScreenPoint(Host.Find(word[1]).transform.position);
-				Input.touches = Input.touches.Append(new Touch{ fingerId = word[1].GetHashCode(), position = at }).ToArray();
-				Host.Frame();
-				return;
-			case "lift":
-				for(int i = 0; i < Input.touches.Length; i++) if(Input.touches[i].fingerId == word[1].GetHashCode()) Input.touches[i].phase = TouchPhase.Ended;
-				Host.Frame();
-				return;
 			case "hold":
 			case "release":
 				Host.Key(Enum.Parse<KeyCode>(word[1]), word[0] == "hold");
@@ -43,25 +27,40 @@ public static class Player {
 			case "tilt":
 				Input.acceleration = new Vector3(float.Parse(word[1]), 0, 0);
 				return;
-			case "hit":
-				GameObject target = Host.Find(word[1]);
-				Rigidbody body = target.transform.root.gameObject.rigidbody;
-				if(body != null) body.velocity.y = 0;
-				target.SendMessage("OnCollisionEnter", new Collision{ relativeVelocity = new Vector3(0, float.Parse(word[2]), 0), collider = Host.Find("Ground").GetComponent<Collider>() });
-				Host.Frame();
-				return;
-			case "background":
-			case "foreground":
-				Host.Broadcast("OnApplicationPause", word[0] == "background");
-				Host.Broadcast("OnApplicationFocus", word[0] == "foreground");
-				Host.Frame();
-				return;
 			case "key":
 				Run("hold " + word[1]);
 				Host.Frame();
 				Run("release " + word[1]);
 				return;
+			case "tap":
+				if(!Host.Tap(word[1])){
+					Run("touch " + word[1]);
+					Run("lift " + word[1]);
+				}
+				break;
+			case "touch":
+				Vector3 at = Controller.sharedController.uiCamera.WorldToScreenPoint(Host.Find(word[1]).transform.position);
+				Input.touches = Input.touches.Append(new Touch{ fingerId = word[1].GetHashCode(), position = at }).ToArray();
+				break;
+			case "lift":
+				for(int i = 0; i < Input.touches.Length; i++) if(Input.touches[i].fingerId == word[1].GetHashCode()) Input.touches[i].phase = TouchPhase.Ended;
+				break;
+			case "hit":
+				GameObject target = Host.Find(word[1]);
+				Rigidbody body = target.transform.root.gameObject.rigidbody;
+				if(body != null) body.velocity.y = 0;
+				target.SendMessage("OnCollisionEnter", new Collision{ relativeVelocity = new Vector3(0, float.Parse(word[2]), 0), collider = Host.Find("Ground").GetComponent<Collider>() });
+				break;
+			case "background":
+			case "foreground":
+				Host.Broadcast("OnApplicationPause", word[0] == "background");
+				Host.Broadcast("OnApplicationFocus", word[0] == "foreground");
+				break;
+			default:
+				throw new FormatException();
 			}
+			Host.Frame();
+			return;
 		}catch(Exception e) when(e is FormatException or ArgumentException or IndexOutOfRangeException or NullReferenceException){}
 		Console.WriteLine("cannot read: " + line);
 	}

@@ -11,6 +11,7 @@ public static class Scenes {
 		return go;
 	}
 	static T add<T>(string name, Component parent = null) where T : Component, new() => obj(name, parent).AddComponent<T>();
+	static T add<T>(this Component to) where T : Component, new() => to.gameObject.AddComponent<T>();
 	static AudioClip clip(string name) => new AudioClip{ name = name };
 	static T control<T>(Component parent, string name, MonoBehaviour script = null, string method = null) where T : AutoSpriteControlBase, new(){
 		T control = add<T>(name, parent);
@@ -33,32 +34,29 @@ public static class Scenes {
 		add<MenuController>("Menu").music = clip("menu music");
 		Transform panels = obj("Panels").transform;
 		UIPanel main = add<UIPanel>("Main panel", panels), options = hidden(add<UIPanel>("Options panel", panels)), levels = hidden(add<UIPanel>("Levels panel", panels));
-		panels.gameObject.AddComponent<MovePanels>().panels = new[]{ main, options, levels };
+		panels.add<MovePanels>().panels = new[]{ main, options, levels };
 		UIButton[] keypad = { control<UIButton>(main, "Play", levels, "BringIn"), control<UIButton>(main, "Options", options, "BringIn"), control<UIButton>(main, "Leaderboard"), control<UIButton>(main, "Quit") };
 		for(int i = 0; i < keypad.Length; i++){
 			keypad[i].transform.position = new Vector3(0, -i, 0);
-			keypad[i].gameObject.AddComponent<XPButton>().tabOrder = i;
+			keypad[i].add<XPButton>().tabOrder = i;
 		}
-		main.gameObject.AddComponent<XPPanel>().selectClip = clip("select");
-		keypad[2].gameObject.AddComponent<OpenFeintLauncher>();
-		keypad[3].gameObject.AddComponent<EscapeQuit>();
-		control<UIButton>(main, "Full").gameObject.AddComponent<FullGameButton>();
+		main.add<XPPanel>().selectClip = clip("select");
+		keypad[2].add<OpenFeintLauncher>();
+		keypad[3].add<EscapeQuit>();
+		control<UIButton>(main, "Full").add<FullGameButton>();
 
-		LevelsController list = levels.gameObject.AddComponent<LevelsController>();
-		list.levelButtonSource = control<UIButton>(levels, "Cell");
-		list.levelButtonSource.gameObject.AddComponent<LevelButton>();
-		list.nextButton = control<UIButton>(levels, "Next");
-		list.nextButton.gameObject.AddComponent<MessageSender>().methodName = "Next";
-		list.prevButton = control<UIButton>(levels, "Prev");
-		list.prevButton.gameObject.AddComponent<MessageSender>().methodName = "Prev";
-		control<UIButton>(levels, "Back", main, "BringIn").gameObject.AddComponent<EscapeBack>();
+		LevelsController list = levels.add<LevelsController>();
+		(list.levelButtonSource = control<UIButton>(levels, "Cell")).add<LevelButton>();
+		(list.nextButton = control<UIButton>(levels, "Next")).add<MessageSender>().methodName = "Next";
+		(list.prevButton = control<UIButton>(levels, "Prev")).add<MessageSender>().methodName = "Prev";
+		control<UIButton>(levels, "Back", main, "BringIn").add<EscapeBack>();
 		CallForAction call = add<CallForAction>("Call for action");
 		call.panel = hidden(add<UIPanel>("Buy the full game", call));
-		GameObject logo = add<Renderer>("Logo", options).gameObject;
-		logo.AddComponent<Cheater>();
-		logo.AddComponent<Unlocker>();
+		Renderer logo = add<Renderer>("Logo", options);
+		logo.add<Cheater>();
+		logo.add<Unlocker>();
 
-		OptionsController settings = options.gameObject.AddComponent<OptionsController>();
+		OptionsController settings = options.add<OptionsController>();
 		settings.music = control<UIStateToggleBtn>(options, "Music", settings, "MusicTapped");
 		settings.effects = control<UIStateToggleBtn>(options, "Effects", settings, "EffectsTaped");
 		settings.controls = control<UIStateToggleBtn>(options, "Controls", settings, "ControlsTaped");
@@ -67,7 +65,7 @@ public static class Scenes {
 		foreach(string key in new[]{ "options", "music", "effects", "controls", "erase", "back" }){
 			TextMesh label = add<TextMesh>(key + " label", options);
 			label.text = key;
-			label.gameObject.AddComponent<Localized>();
+			label.add<Localized>();
 		}
 		YesNoPanel question = add<YesNoPanel>("Question");
 		question.panel = hidden(add<UIPanel>("Question panel", question));
@@ -77,28 +75,28 @@ public static class Scenes {
 	}
 	// Every level: the bike and rider, the ground, the two control sets, the pause menu, the screens.
 	static void level(){
-		add<LevelLabel>("Level label").gameObject.AddComponent<TextMesh>();
+		add<LevelLabel>("Level label").add<TextMesh>();
 		add<Camera>("Main Camera");
-		obj("Ground").AddComponent<Collider>().gameObject.layer = Const.Land;
+		add<Collider>("Ground").gameObject.layer = Const.Land;
 
-		Bike bike = body("Bike", null).AddComponent<Bike>();
+		Bike bike = body("Bike", null).add<Bike>();
 		bike.throttleClip = clip("engine");
-		bike.gameObject.AddComponent<InertiaTensor>();
+		bike.add<InertiaTensor>();
 		bike.exhaust = add<ParticleEmitter>("Exhaust", bike);
 		bike.frontWheel = wheel(bike, "FrontWheel");
 		bike.rearWheel = wheel(bike, "RearWheel");
-		bike.rearFork = body("Fork", bike).rigidbody;
-		HingeJointCreator fork = bike.gameObject.AddComponent<HingeJointCreator>();
+		bike.rearFork = body("Fork", bike);
+		HingeJointCreator fork = bike.add<HingeJointCreator>();
 		fork.targetTransform = bike.rearFork.transform;
 		fork.connectedBody = bike.rearWheel;
 		Rider rider = bike.rider = add<Rider>("Rider", bike);
 		rider.bike = bike;
-		rider.root = body("Body", rider).rigidbody;
+		rider.root = body("Body", rider);
 		rider.head = body("Head", rider).transform;
 		rider.lookPoint = obj("Look", rider).transform;
-		rider.hips = new[]{ body("Thigh", rider).AddComponent<CharacterJoint>() };
-		rider.knees = new[]{ body("Shin", rider).AddComponent<CharacterJoint>() };
-		rider.foots = new[]{ body("Foot", rider).AddComponent<HingeJoint>() };
+		rider.hips = new[]{ body("Thigh", rider).add<CharacterJoint>() };
+		rider.knees = new[]{ body("Shin", rider).add<CharacterJoint>() };
+		rider.foots = new[]{ body("Foot", rider).add<HingeJoint>() };
 		rider.pain = new[]{ clip("ouch") };
 		rider.hit = new[]{ clip("thud") };
 
@@ -108,8 +106,8 @@ public static class Scenes {
 		controller.uiCamera = add<Camera>("UI Camera");
 		controller.acceleratorUI = controls("AcceleratorUI", false);
 		controller.buttonsUI = controls("ButtonsUI", true);
-		controller.tapSource = controller.gameObject.AddComponent<AudioSource>();
-		controller.gameObject.AddComponent<EffectsMute>();
+		controller.tapSource = controller.add<AudioSource>();
+		controller.add<EffectsMute>();
 		controller.selectClip = clip("select");
 		Transform pause = (controller.continueButton = obj("Pause menu")).transform;
 		controller.continueCollider = gui(pause, "Continue", 6);
@@ -118,19 +116,18 @@ public static class Scenes {
 		controller.failController = add<ControllerFail>("Fail screen");
 		controller.finishController = add<ControllerFinish>("Finish screen");
 	}
-	static GameObject body(string name, Component parent){
-		GameObject body = obj(name, parent);
-		body.AddComponent<Rigidbody>();
-		body.AddComponent<Collider>();
+	static Rigidbody body(string name, Component parent){
+		Rigidbody body = add<Rigidbody>(name, parent);
+		body.add<Collider>();
 		return body;
 	}
 	static Rigidbody wheel(Bike bike, string name){
-		GameObject wheel = body(name, bike);
-		wheel.AddComponent<Wheel>().dirt = add<ParticleEmitter>(name + "Dirt", wheel.transform);
-		Hit hit = wheel.AddComponent<Hit>();
+		Rigidbody wheel = body(name, bike);
+		wheel.add<Wheel>().dirt = add<ParticleEmitter>(name + "Dirt", wheel);
+		Hit hit = wheel.add<Hit>();
 		hit.ignores = new Collider[0];
 		hit.hit = new[]{ clip("bump") };
-		return wheel.rigidbody;
+		return wheel;
 	}
 	static ControllerUI controls(string name, bool tilt){
 		ControllerUI ui = add<ControllerUI>(name);

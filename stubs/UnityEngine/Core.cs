@@ -116,10 +116,8 @@ public class Component : Object {
 		gameObject.components.Remove(this);
 	}
 	internal void call(string method, object value = null){
-		for(Type t = GetType(); t != typeof(Component); t = t.BaseType){
-			MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-			if(m != null){ m.Invoke(this, m.GetParameters().Length == 0 ? null : new[]{ value }); return; }
-		}
+		MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+		m?.Invoke(this, m.GetParameters().Length == 0 ? null : new[]{ value });
 	}
 }
 
@@ -150,15 +148,13 @@ public static class Host {
 		Time.deltaTime = Time.timeScale / 60f;
 		foreach(string method in new[]{ "FixedUpdate", "Update", "LateUpdate", "Start" }){
 			if(method == "Start"){
-				Input.touches = Input.touches.Where(t => t.phase != TouchPhase.Ended).Select(t => new Touch{ fingerId = t.fingerId, position = t.position, phase = TouchPhase.Stationary }).ToArray();
+				Input.touches = Input.touches.Where(t => t.phase != TouchPhase.Ended).Select(t => { t.phase = TouchPhase.Stationary; return t; }).ToArray();
 				Input.down.Clear();
 				Application.loadPending();
 			}
 			if(method == "FixedUpdate" && Time.timeScale == 0) continue;
 			foreach(MonoBehaviour b in GameObject.all.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>().ToList())){
-				if(!b.isActiveAndEnabled) continue;
-				if(method != "Start"){ if(b.started) b.call(method); }
-				else if(!b.started){ b.started = true; b.call(method); }
+				if(b.isActiveAndEnabled && b.started != (method == "Start")){ b.started = true; b.call(method); }
 			}
 		}
 	}
@@ -227,15 +223,18 @@ public static class Input {
 // and progress survive a restart.
 public static class PlayerPrefs {
 	const string path = "PlayerPrefs.txt";
-	static Dictionary<string, string> values = File.Exists(path) ? File.ReadAllLines(path).Select(l => l.Split(' ', 2)).ToDictionary(p => p[0], p => p[1]) : new Dictionary<string, string>();
-	static void set(string key, string value){
-		if(value == null) values.Remove(key); else values[key] = value;
-		File.WriteAllLines(path, values.Select(p => p.Key + " " + p.Value));
+	static Dictionary<string, float> values = File.Exists(path) ? File.ReadAllLines(path).Select(l => l.Split(' ')).ToDictionary(p => p[0], p => float.Parse(p[1], CultureInfo.InvariantCulture)) : new Dictionary<string, float>();
+	static void save() => File.WriteAllLines(path, values.Select(p => p.Key + " " + p.Value.ToString(CultureInfo.InvariantCulture)));
+	public static int GetInt(string key, int defaultValue = 0) => (int)GetFloat(key, defaultValue);
+	public static void SetInt(string key, int value) => SetFloat(key, value);
+	public static float GetFloat(string key, float defaultValue = 0) => values.GetValueOrDefault(key, defaultValue);
+	public static void SetFloat(string key, float value){
+		values[key] = value;
+		save();
 	}
-	public static int GetInt(string key, int defaultValue = 0) => values.GetValueOrDefault(key) is string v ? int.Parse(v) : defaultValue;
-	public static void SetInt(string key, int value) => set(key, value.ToString());
-	public static float GetFloat(string key, float defaultValue = 0) => values.GetValueOrDefault(key) is string v ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
-	public static void SetFloat(string key, float value) => set(key, value.ToString(CultureInfo.InvariantCulture));
-	public static void DeleteKey(string key) => set(key, null);
+	public static void DeleteKey(string key){
+		values.Remove(key);
+		save();
+	}
 }
 }
