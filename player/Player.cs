@@ -1,5 +1,5 @@
-// The host's part, where the Unity player stands: it starts the game at scene 0 "Loader", turns
-// each typed line into input and runs frames; the engine stand-in prints what a player sees and hears.
+// The host's part, where the Unity player stands: it starts at scene 0 "Loader", turns each typed
+// line into input and runs frames.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -47,8 +47,7 @@ public static class Player {
 				break;
 			case "hit":
 				GameObject target = Host.Find(word[1]);
-				Rigidbody body = target.transform.root.gameObject.rigidbody;
-				if(body != null) body.velocity.y = 0;
+				target.transform.root.rigidbody.velocity.y = 0;
 				target.SendMessage("OnCollisionEnter", new Collision{ relativeVelocity = new Vector3(0, float.Parse(word[2]), 0), collider = Host.Find("Ground").GetComponent<Collider>() });
 				break;
 			case "background":

@@ -21,11 +21,8 @@ public class UIButton : AutoSpriteControlBase {
 }
 
 public class UIStateToggleBtn : AutoSpriteControlBase {
-	public int StateNum { get; private set; }
-	public void SetToggleState(int state){
-		if(state != StateNum) Application.Show(name + ": state " + state);
-		StateNum = state;
-	}
+	public int StateNum { get; private set { if(value != field) Application.Show(name + ": state " + value); field = value; } }
+	public void SetToggleState(int state) => StateNum = state;
 	internal override void tap(){
 		SetToggleState(1 - StateNum);
 		base.tap();

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's math and components: the math is real, forces change velocities,
 // nothing is rendered or simulated, and what a player would see or hear is printed.
 using System;
+using System.IO;
 using System.Linq;
 
 namespace UnityEngine {
@@ -47,7 +48,7 @@ public struct RaycastHit {
 public static class Physics {
 	public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int layerMask){
 		hit = new RaycastHit();
-		foreach(Collider c in GameObject.all.Where(g => g.active && (layerMask & 1 << g.layer) != 0).Select(g => g.GetComponent<Collider>()).Where(c => c != null)){
+		foreach(Collider c in GameObject.all.Where(g => g.active && (layerMask & 1 << g.layer) != 0).SelectMany(g => g.components.OfType<Collider>())){
 			float near = 0, far = distance;
 			for(int i = 0; i < 3; i++){
 				float low = c.transform.position[i] - c.size[i] / 2 - ray.origin[i], high = low + c.size[i], d = ray.direction[i];
@@ -135,8 +136,8 @@ public class TextAsset : Object {
 
 public static class Resources {
 	public static Object Load(string path){
-		string file = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
-		return System.IO.File.Exists(file) ? new TextAsset{ text = System.IO.File.ReadAllText(file) } : null;
+		string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
+		return File.Exists(file) ? new TextAsset{ text = File.ReadAllText(file) } : null;
 	}
 }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's objects, messages, player loop and services, with no rendering.
-// Host is the host program's side: it builds scenes, runs frames and gets what a player sees and hears.
+// Host is the host program's side: it builds scenes and runs frames.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -73,7 +73,6 @@ public class GameObject : Object {
 		all.Remove(this);
 		transform.parent = null;
 	}
-	// A copy of this object and its children, each component with this one's field values.
 	internal GameObject copy(Transform parent){
 		GameObject g = new GameObject(name){ layer = layer, activeSelf = activeSelf };
 		g.transform.position = transform.position;
@@ -132,10 +131,9 @@ public class MonoBehaviour : Behaviour {
 
 public class Transform : Component {
 	internal List<Transform> children = new List<Transform>();
-	Transform up;
 	public Vector3 position;
 	public Quaternion rotation = Quaternion.identity;
-	public Transform parent { get => up; set { up?.children.Remove(this); up = value; value?.children.Add(this); } }
+	public Transform parent { get; set { field?.children.Remove(this); field = value; value?.children.Add(this); } }
 	public Transform root => parent == null ? this : parent.root;
 	internal IEnumerable<T> inChildren<T>() => gameObject.components.OfType<T>().Concat(children.SelectMany(c => c.inChildren<T>()));
 }
@@ -153,13 +151,13 @@ public static class Host {
 				Application.loadPending();
 			}
 			if(method == "FixedUpdate" && Time.timeScale == 0) continue;
-			foreach(MonoBehaviour b in GameObject.all.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>().ToList())){
+			foreach(MonoBehaviour b in GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList()){
 				if(b.isActiveAndEnabled && b.started != (method == "Start")){ b.started = true; b.call(method); }
 			}
 		}
 	}
 	public static GameObject Find(string name) => GameObject.all.LastOrDefault(g => g.name == name && g.active) ?? throw new ArgumentException(name);
-	public static void Broadcast(string method, object value = null) => GameObject.all.Where(g => g.active).ToList().ForEach(g => g.SendMessage(method, value));
+	public static void Broadcast(string method, object value) => GameObject.all.Where(g => g.active).ToList().ForEach(g => g.SendMessage(method, value));
 	public static bool Tap(string name){
 		AutoSpriteControlBase control = Find(name).GetComponent<AutoSpriteControlBase>();
 		if(control == null || control.hidden) return false;
