@@ -27,6 +27,14 @@ public static class Player {
 			case "tilt":
 				Input.acceleration = new Vector3(float.Parse(word[1]), 0, 0);
 				return;
+			case "turn":
+				Transform bike = Controller.sharedController.bike.transform;
+				for(float turn = float.Parse(word[1]), step; turn != 0; turn -= step){
+					step = Math.Clamp(turn, -10, 10);
+					bike.rotation = Quaternion.AngleAxis(bike.rotation.eulerAngles.z + step, Vector3.forward);
+					Host.Frame();
+				}
+				return;
 			case "key":
 				Run("hold " + word[1]);
 				Host.Frame();
@@ -39,16 +47,19 @@ public static class Player {
 				}
 				break;
 			case "touch":
-				Vector3 at = Controller.sharedController.uiCamera.WorldToScreenPoint(Host.Find(word[1]).transform.position);
+				Vector3 at = Controller.sharedController.uiCamera.WorldToScreenPoint(GameObject.Find(word[1]).transform.position);
 				Input.touches = Input.touches.Append(new Touch{ fingerId = word[1].GetHashCode(), position = at }).ToArray();
 				break;
 			case "lift":
 				for(int i = 0; i < Input.touches.Length; i++) if(Input.touches[i].fingerId == word[1].GetHashCode()) Input.touches[i].phase = TouchPhase.Ended;
 				break;
 			case "hit":
-				GameObject target = Host.Find(word[1]);
+				GameObject target = GameObject.Find(word[1]);
 				target.transform.root.rigidbody.velocity.y = 0;
-				target.SendMessage("OnCollisionEnter", new Collision{ relativeVelocity = new Vector3(0, float.Parse(word[2]), 0), collider = Host.Find("Ground").GetComponent<Collider>() });
+				target.SendMessage("OnCollisionEnter", new Collision{ relativeVelocity = new Vector3(0, float.Parse(word[2]), 0), collider = GameObject.Find("Ground").GetComponent<Collider>() });
+				break;
+			case "enter":
+				GameObject.Find(word[1]).SendMessage("OnTriggerEnter", Controller.sharedController.bike.GetComponent<Collider>());
 				break;
 			case "background":
 			case "foreground":

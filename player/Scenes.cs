@@ -82,6 +82,7 @@ public static class Scenes {
 		Bike bike = body("Bike", null).add<Bike>();
 		bike.throttleClip = clip("engine");
 		bike.add<InertiaTensor>();
+		bike.add<RotationDetector>();
 		bike.exhaust = add<ParticleEmitter>("Exhaust", bike);
 		bike.frontWheel = wheel(bike, "FrontWheel");
 		bike.rearWheel = wheel(bike, "RearWheel");
@@ -113,8 +114,33 @@ public static class Scenes {
 		controller.continueCollider = gui(pause, "Continue", 6);
 		controller.restartCollider = gui(pause, "Restart", 7);
 		controller.exitCollider = gui(pause, "Exit", 8);
-		controller.failController = add<ControllerFail>("Fail screen");
-		controller.finishController = add<ControllerFinish>("Finish screen");
+		controller.timeText = add<TextMesh>("Time");
+		Girl girl = add<Animation>("Girl").add<Girl>();
+		girl.stayClip = "stay";
+		girl.startClip = "start";
+		girl.gladeClip = "glade";
+		PointStart start = add<Collider>("Start").add<PointStart>();
+		start.girl = girl;
+		start.line = obj("Start line", start).transform;
+		add<Collider>("Checkpoint").add<Checkpoint>().emitter = add<ParticleEmitter>("Checkpoint light");
+		add<Collider>("Finish").add<PointFinish>().line = obj("Finish line").transform;
+		add<Collider>("Cheer").add<AnimationTrigger>().girl = girl;
+
+		ControllerFail fail = controller.failController = add<ControllerFail>("Fail screen");
+		fail.music = clip("fail music");
+		fail.crowd = new[]{ clip("sighs") };
+		fail.bike = bike;
+		foreach(string button in new[]{ "Restart", "StartOver", "Exit" }) control<UIButton>(fail, button, fail, button);
+		fail.restartButton = fail.GetComponentInChildren<UIButton>();
+		ControllerFinish finish = controller.finishController = add<ControllerFinish>("Finish screen");
+		finish.music = clip("finish music");
+		finish.crowd = new[]{ clip("cheers") };
+		finish.bike = bike;
+		foreach(string button in new[]{ "Next", "Restart", "Exit" }) control<UIButton>(finish, button, finish, button);
+		Dashboard dashboard = add<Dashboard>("Dashboard", finish);
+		dashboard.timeValueText = add<TextMesh>("Time value", dashboard);
+		dashboard.pointsValueText = add<TextMesh>("Points value", dashboard);
+		dashboard.deltaText = add<TextMesh>("Delta", dashboard);
 	}
 	static Rigidbody body(string name, Component parent){
 		Rigidbody body = add<Rigidbody>(name, parent);
@@ -127,6 +153,9 @@ public static class Scenes {
 		Hit hit = wheel.add<Hit>();
 		hit.ignores = new Collider[0];
 		hit.hit = new[]{ clip("bump") };
+		WheelHit landing = wheel.add<WheelHit>();
+		landing.detector = bike.GetComponent<RotationDetector>();
+		landing.hit = new[]{ clip("landing") };
 		return wheel;
 	}
 	static ControllerUI controls(string name, bool tilt){

@@ -10,5 +10,6 @@ public class AnimationTrigger : MonoBehaviour {
 	/// has a Rigidbody.
 	/// </summary>
 	protected void OnTriggerEnter(Collider collider){
+		girl.Glade();
 	}
 }

@@ -18,7 +18,7 @@ public class App : MonoBehaviour {
 	/// <summary>
 	/// Static and starting at 0, so it is shared by all App instances and kept across scene loads.
 	/// </summary>
-	private static int currentLevel = 0;
+	public static int currentLevel = 0;
 
 	public App(){
 	}
@@ -56,6 +56,9 @@ public class App : MonoBehaviour {
 		else LoadMainMenu();
 	}
 	public void FinishCurrentLevel(int points, float time){
+		LevelInfo.Levels[currentLevel].Pass(time, points);
+		OpenFeintController._instance.ReportScore(points);
+		showCallForAction = LevelInfo.isDemoversion;
 	}
 	/// <summary>
 	/// Unity calls this with true when the app goes to the background and with false on return.

@@ -39,6 +39,7 @@ public class Controller : MonoBehaviour {
 	private bool phoneSlided;
 	private bool paused;
 	private Collider currentCollider;
+	private int points;
 	
 	public class CheckpointInfo{
 		public int level;
@@ -64,6 +65,12 @@ public class Controller : MonoBehaviour {
 		failController.gameObject.active = false;
 		finishController.gameObject.active = false;
 		continueButton.active = false;
+		if(checkpointInfo != null && checkpointInfo.level == App.currentLevel){
+			bike.transform.position = GameObject.Find(checkpointInfo.checkpointName).transform.position;
+			bike.transform.rotation = checkpointInfo.rotation;
+			distanceTime = checkpointInfo.time;
+			started = true;
+		}
 		installCamera();
 	}
 	protected void OnEnable(){
@@ -76,6 +83,7 @@ public class Controller : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 	protected void Update(){
+		if(started) timeText.text = "" + (int)(distanceTime += Time.deltaTime);
 		float tilt = ui == acceleratorUI ? Input.acceleration.x : 0;
 		bike.throttle = 0;
 		bike.drag = false;
@@ -112,12 +120,26 @@ public class Controller : MonoBehaviour {
 		bike.tilt = rider.tilt = tilt;
 	}
 	public void StartDistance(){
+		started = true;
 	}
 	public void FinishDistance(){
+		if(!started || !enabled) return;
+		Stop();
+		checkpointInfo = null;
+		finishController.gameObject.active = true;
+		Dashboard dashboard = finishController.GetComponentInChildren<Dashboard>();
+		dashboard.time = distanceTime;
+		dashboard.points = points;
+		dashboard.best = LevelInfo.Levels[App.currentLevel].BestTime;
+		App._sharedApp.FinishCurrentLevel(points, distanceTime);
 	}
 	public void Flip(int loops){
+		if(started && enabled) points += loops * 100;
 	}
 	public void Fall(){
+		if(!enabled) return;
+		Stop();
+		failController.gameObject.active = true;
 	}
 	public void Exit(){
 		App.LoadMainMenu();
@@ -154,6 +176,7 @@ public class Controller : MonoBehaviour {
 		Camera.main.transform.position = bike.transform.position + new Vector3(0, 2, -10);
 	}
 	public void CheckpointSave(Checkpoint checkpoint){
+		checkpointInfo = new CheckpointInfo{ level = App.currentLevel, rotation = bike.transform.rotation, time = distanceTime, checkpointName = checkpoint.name };
 	}
 	private void selectNext(bool forward){
 		Collider[] colliders = { continueCollider, restartCollider, exitCollider };

@@ -13,9 +13,13 @@ public class Dashboard : MonoBehaviour {
 	public TextMesh timeValueText;
 	public TextMesh pointsValueText;
 	public TextMesh deltaText;
+	public float best;
 
 	public Dashboard(){
 	}
 	protected void Start(){
+		timeValueText.text = (int)time / 60 + ":" + (time % 60).ToString("00.00");
+		pointsValueText.text = "" + points;
+		if(best > 0) deltaText.text = (time - best).ToString("+0.00;-0.00");
 	}
 }

@@ -13,9 +13,13 @@ public class Girl : MonoBehaviour {
 	}
 
 	public void Start(){
+		animation.Play(stayClip);
 	}
 	public void Waved(){
+		animation.Play(startClip);
+		animation.PlayQueued(stayClip);
 	}
 	public void Glade(){
+		animation.Play(gladeClip);
 	}
 }

@@ -23,6 +23,7 @@ public class OpenFeintController : MonoBehaviour {
 	protected void Start(){
 	}
 	public void ReportScore(int score){
+		if(PlayerPrefs.GetInt("OpenFeint", 1) == 1) OpenFeint.SubmitScore(score);
 	}
 	public void Dashboard(){
 		OpenFeint.LaunchDashboard();

@@ -8,12 +8,17 @@ public class PointStart : MonoBehaviour {
 	public PointStart(){
 	}
 	protected void Start(){
+		positionObject(line, true);
 	}
 	/// <summary>
 	/// This needs a trigger collider on one side and a Rigidbody on at least one side.
 	/// </summary>
 	protected void OnTriggerEnter(Collider collider){
+		Controller.sharedController.StartDistance();
+		girl.Waved();
 	}
 	private void positionObject(Transform trans, bool rotate){	
+		RaycastHit hit;
+		if(Physics.Raycast(new Ray{ origin = trans.position, direction = Vector3.up * -1 }, out hit, 100, Const.LandMask)) trans.position = hit.point;
 	}
 }

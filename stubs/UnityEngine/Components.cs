@@ -20,6 +20,8 @@ public struct Vector3 {
 public struct Quaternion {
 	public float x, y, z, w;
 	public static readonly Quaternion identity = new Quaternion{ w = 1 };
+	// The turn about z only.
+	public Vector3 eulerAngles => new Vector3(0, 0, (Mathf.Atan2(z, w) * 2 * Mathf.Rad2Deg + 360) % 360);
 	public static Quaternion AngleAxis(float degrees, Vector3 axis){
 		float s = (float)Math.Sin(degrees * Mathf.Deg2Rad / 2);
 		return new Quaternion{ x = axis.x * s, y = axis.y * s, z = axis.z * s, w = (float)Math.Cos(degrees * Mathf.Deg2Rad / 2) };
@@ -29,6 +31,7 @@ public struct Quaternion {
 public static class Mathf {
 	public const float Deg2Rad = (float)Math.PI / 180, Rad2Deg = 1 / Deg2Rad;
 	public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);
+	public static float DeltaAngle(float current, float target) => ((target - current) % 360 + 540) % 360 - 180;
 	public static float MoveTowards(float from, float to, float step) => from + Math.Clamp(to - from, -step, step);
 }
 
@@ -43,6 +46,7 @@ public struct Ray {
 
 public struct RaycastHit {
 	public Collider collider;
+	public Vector3 point;
 }
 
 public static class Physics {
@@ -58,6 +62,7 @@ public static class Physics {
 			if(near > far) continue;
 			distance = near;
 			hit.collider = c;
+			hit.point = ray.origin + ray.direction * near;
 		}
 		return hit.collider != null;
 	}
@@ -121,6 +126,7 @@ public class ParticleEmitter : Component {
 
 public class Animation : Component {
 	public void Play(string clip = "default") => Application.Show(name + " plays animation " + clip);
+	public void PlayQueued(string clip) => Application.Show(name + " then plays animation " + clip);
 }
 
 public class Renderer : Component {}

@@ -57,6 +57,7 @@ public class GameObject : Object {
 		}
 	}
 	public Rigidbody rigidbody => GetComponent<Rigidbody>();
+	public static GameObject Find(string name) => all.LastOrDefault(g => g.name == name && g.active);
 	public T AddComponent<T>() where T : Component, new(){
 		T c = new T{ gameObject = this };
 		components.Add(c);
@@ -156,10 +157,9 @@ public static class Host {
 			}
 		}
 	}
-	public static GameObject Find(string name) => GameObject.all.LastOrDefault(g => g.name == name && g.active) ?? throw new ArgumentException(name);
 	public static void Broadcast(string method, object value) => GameObject.all.Where(g => g.active).ToList().ForEach(g => g.SendMessage(method, value));
 	public static bool Tap(string name){
-		AutoSpriteControlBase control = Find(name).GetComponent<AutoSpriteControlBase>();
+		AutoSpriteControlBase control = GameObject.Find(name).GetComponent<AutoSpriteControlBase>();
 		if(control == null || control.hidden) return false;
 		control.tap();
 		return true;
