@@ -4,10 +4,7 @@ public class LevelsController : MonoBehaviour {
 
 	private const int cols = 4;
 	private const int rows = 3;
-	/// <summary>
-	/// This must equal cols * rows, which gives 4 × 3 = 12 cells per page.
-	/// </summary>
-	private const int cells = 12;
+	private const int cells = cols * rows;
 
 
 	public UIButton nextButton;
