@@ -2,12 +2,9 @@ using UnityEngine;
 
 public static class UserPrefs {
 
-	/// <summary>
-	/// These have the same text as Const.Effects, Const.Music and Const.Control.
-	/// </summary>
-	private const string effects = "Effects";
-	private const string music = "Music";
-	private const string buttons  = "Control";
+	private const string effects = Const.Effects;
+	private const string music = Const.Music;
+	private const string buttons = Const.Control;
 	
 	/// <summary>
 	/// These are write-only, since C# rejects reading a property that has no get accessor.
