@@ -12,7 +12,7 @@ public class PointFinish : MonoBehaviour {
 	}
 	private void positionLine(){
 		RaycastHit hit;
-		if(Physics.Raycast(new Ray{ origin = line.position, direction = Vector3.up * -1 }, out hit, 100, Const.LandMask)) line.position = hit.point;
+		if(Physics.Raycast(new Ray{ origin = line.position, direction = Vector3.down }, out hit, 100, Const.LandMask)) line.position = hit.point;
 	}
 	/// <summary>
 	/// Unity lets a message method omit its parameter, so this still fires without the Collider.

@@ -19,6 +19,6 @@ public class PointStart : MonoBehaviour {
 	}
 	private void positionObject(Transform trans, bool rotate){	
 		RaycastHit hit;
-		if(Physics.Raycast(new Ray{ origin = trans.position, direction = Vector3.up * -1 }, out hit, 100, Const.LandMask)) trans.position = hit.point;
+		if(Physics.Raycast(new Ray{ origin = trans.position, direction = Vector3.down }, out hit, 100, Const.LandMask)) trans.position = hit.point;
 	}
 }

@@ -9,7 +9,7 @@ namespace UnityEngine {
 public struct Vector3 {
 	public float x, y, z;
 	public Vector3(float x, float y, float z){ this.x = x; this.y = y; this.z = z; }
-	public static readonly Vector3 zero = new Vector3(0, 0, 0), one = new Vector3(1, 1, 1), up = new Vector3(0, 1, 0), forward = new Vector3(0, 0, 1);
+	public static readonly Vector3 zero = new Vector3(0, 0, 0), one = new Vector3(1, 1, 1), up = new Vector3(0, 1, 0), down = new Vector3(0, -1, 0), forward = new Vector3(0, 0, 1);
 	public float this[int i] => i == 0 ? x : i == 1 ? y : z;
 	public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
 	public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
